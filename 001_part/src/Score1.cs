@@ -1,0 +1,151 @@
+using System;
+using System.Collections;
+using UnityEngine;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+[Serializable]
+public class Score1 : MonoBehaviour
+{
+	public int newScore;
+	public int Time1;
+	[NonSerialized]
+	public static int HighScore;
+	public System.String Name1;
+	public System.String Timetext;
+	public GUIStyle style;
+	public bool test;
+	public Texture2D selectline;
+	public float alpha;
+	public bool borneSup;
+	public bool arret;
+	public bool ouvert;
+	public Type min;
+	public Type second;
+	public Font iphone3;
+	public Font iphone4;
+	
+	/// <summary>
+	/// min and second hold the Type of int, not numbers.
+	/// </summary>
+	public Score1 ()
+	{
+		this.min = new int().GetType();
+		this.second = new int().GetType();
+	}
+	
+	/// <summary>
+	/// alpha moves back and forth between about 0.1 and 0.9 at 0.7 per second. One sweep takes
+	/// about 1.14 s, whatever the frame rate.
+	/// </summary>
+	public new virtual void ChangeColors ()
+	{
+		if (!this.borneSup)
+		{
+			this.alpha += (float)0.7 * Time.deltaTime;
+			if (((double)(this.alpha - (float)0.9)) >= 0.0)
+				this.borneSup = true;
+		}
+		else
+		{
+			this.alpha -= (float)0.7 * Time.deltaTime;
+			if (((double)(this.alpha - (float)0.1)) <= 0.0)
+				this.borneSup = !this.borneSup;
+		}
+	}
+	
+	public new virtual void Awake ()
+	{
+		// Awake runs before every Start in the scene, so this call precedes the PlayerPrefs reads
+		// below.
+		score.AddScore(score.newName, score.newScore, score.newTime);
+	}
+	
+	public new virtual void Start ()
+	{
+		// Missing keys read as 0 or an empty string. 0HScore holds the score just played.
+		Score1.HighScore = PlayerPrefs.GetInt("1HScore");
+		this.Name1 = PlayerPrefs.GetString("1HScoreName");
+		this.Time1 = PlayerPrefs.GetInt("1HScoreTime");
+		this.newScore = PlayerPrefs.GetInt("0HScore");
+		guiText.text = Score1.HighScore.ToString();
+		
+		// Both dimensions must be below the limit for the small font. Score2 uses 1024 instead of
+		// 1020.
+		if (Screen.width < 1020 && Screen.height < 768) 
+			style.font = iphone3;
+		else
+			style.font = iphone4;
+	}
+	
+	public new virtual void Update ()
+	{
+		// This row takes the name when the new score ties or beats the stored first score and is
+		// strictly above the second.
+		if (Score1.HighScore <= this.newScore && newScore > Score2.HighScore2)
+		{
+			this.ChangeColors();
+			score.AddScore(score.newName, score.newScore, score.newTime);
+			// The name is saved before this frame's keystrokes are applied, so the stored value
+			// trails typing by one frame.
+			PlayerPrefs.SetString("1HScoreName", this.Name1);
+			IEnumerator a_ = UnityRuntimeServices.GetEnumerator(Input.inputString);
+			while (a_.MoveNext())
+			{
+				char c = (char)RuntimeServices.UnboxChar(a_.Current);
+				// Backspace on an empty name is ignored. Return or newline only logs and never
+				// ends input.
+				if (c == '\b')
+				{
+					if (this.Name1.Length != 0)
+						this.Name1 = this.Name1.Substring(0, this.Name1.Length - 1);
+				}
+				else
+					if (c == '\r' || c == '\n')
+						print(RuntimeServices.op_Addition("User entered his name: ", this.Name1));
+					else
+					{
+						this.Name1 = RuntimeServices.op_Addition(this.Name1, c);
+						UnityRuntimeServices.Update(a_, c);
+					}
+			}
+		}
+	}
+	
+	public new virtual void OnGUI ()
+	{
+		// Seconds split into minutes and remainder, e.g. 135 gives "2: 15sec".
+		int a  = this.Time1 / 60;
+		int b  = this.Time1 % 60;
+		this.Timetext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(a.ToString(), ": "), b.ToString()), "sec");
+		
+		// While online results are shown, this row displays entry 0 instead of the local record.
+		if (HSController.buttonResWebsiteScore) {
+			guiText.text = HSController.resUserWebsite[0].getScoreUser();
+			this.Timetext = HSController.resUserWebsite[0].getTimeUser();
+			this.Name1 = HSController.resUserWebsite[0].getNameUser();
+		}
+		
+		GUI.Label(new Rect(Screen.width - (Screen.width / 1.3f), (Screen.height / 5.2f), (float)(Screen.width / 2), (float)(Screen.height / 3)), guiText.text, this.style);
+		GUI.Label(new Rect((Screen.width - (Screen.width / 2)), (Screen.height / 5.2f), (float)(Screen.width / 2), (float)(Screen.height / 3)), this.Timetext, this.style);
+		if (GUI.Button(new Rect(Screen.width - (Screen.width / 4.5f), (Screen.height / 5.2f), (float)(Screen.width / 2), (float)(Screen.height / 3)), Name1, style))
+		{
+			
+		}
+		
+		// Set after the labels, so the alpha pulse applies to the highlight bar drawn next.
+		GUI.color = new Color((float)1, (float)1, (float)1, this.alpha);
+		if (Score1.HighScore <= this.newScore && newScore > Score2.HighScore2)
+		{
+			GUI.DrawTexture(new Rect((float)(Screen.width / 1000), (float)(Screen.height / 5.5), (float)(Screen.width), (float)(Screen.height / 10)), this.selectline);
+		
+			if (!this.ouvert)
+			{
+				Debug.Log(Score1.HighScore);
+				this.ouvert = true;
+			}
+		}
+	}
+
+	public new virtual void Main () {}
+}
