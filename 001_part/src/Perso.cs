@@ -113,7 +113,8 @@ public class Perso : MonoBehaviour
 		skete.wrapMode = WrapMode.PingPong;
   		if(!varmaison.maison)controller.radius = 0.3f;
 		pause= false;
-		debut = true;
+		// Outdoors the player has control at once; the bedroom branch below raises debut for its intro.
+		debut = false;
 		Skate.active = false;
 		changeanim = false;
 		glisse = false;

@@ -70,9 +70,8 @@ public class Score1 : MonoBehaviour
 		this.newScore = PlayerPrefs.GetInt("0HScore");
 		guiText.text = Score1.HighScore.ToString();
 		
-		// Both dimensions must be below the limit for the small font. Score2 uses 1024 instead of
-		// 1020.
-		if (Screen.width < 1020 && Screen.height < 768) 
+		// Both dimensions must be below the limit for the small font, as in the other rows.
+		if (Screen.width < 1024 && Screen.height < 768) 
 			style.font = iphone3;
 		else
 			style.font = iphone4;

@@ -44,7 +44,7 @@ public class Scrolling : MonoBehaviour{
         Vector2 size = new Vector2(1f / uvAnimationTileX, 1f / uvAnimationTileY);
         // Column 6 gives an x offset of 6 × 1/24 = 0.25.
         float u = currentFrame % uvAnimationTileX;
-        float v = currentFrame / uvAnimationTileX;
+        float v = (int)(currentFrame / uvAnimationTileX);
         Vector2 offset = new Vector2(u * size.x, (1f - size.y) - v * size.y);
         this.renderer.material.SetTextureOffset("_MainTex", offset);
         this.renderer.material.SetTextureScale("_MainTex", size);

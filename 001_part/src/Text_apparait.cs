@@ -19,7 +19,7 @@ public class Text_apparait : MonoBehaviour {
 			if (barque_controller.script==true) {
 			apparait.enabled =  false;
 			}else{
-			apparait.enabled = false;
+			apparait.enabled = true;
 			}
 
 

@@ -42,6 +42,8 @@ public Color macouleurchanger;
     // field initialiser says.
     temporimanente=120;
 	start=120;
+	// The level's countdown starts here, so running out of time may end the level.
+	LevelEndPending=true;
 	addition=false;
 		horloge=10;
 		perte=5;
@@ -100,6 +102,8 @@ text1.text = temps;
 					
 		
 		
+// Started every step, before the block below clears moin, so a raised moin shows text3d.
+StartCoroutine(moine());
 		// A fall or a wrong answer costs perte seconds (5 here); both flags are cleared at once so
 		// one event costs only once.
 		if (tombe==true || moin==true)
@@ -109,9 +113,6 @@ text1.text = temps;
 		tombe=false;
 		}
 		
-// Started every step, but moine only shows text3d while moin is still true, and the block above
-// has usually cleared it already.
-StartCoroutine(moine());
 if (Perso.pause==false)
 {
 					 // Split of the previous step's value, e.g. 125 gives 2 and 5; seconds under
@@ -153,8 +154,7 @@ if (varmaison.maison==false && collision.memscore==false)
 		
 		
 		
-		// Time out needs LevelEndPending as well; without it the count can go negative and no
-		// level loads.
+		// Time out needs LevelEndPending as well, which the level's countdown raised in Start.
 		if (temporimanente<=0 && varmaison.maison==false && LevelEndPending==true && collision.memscore==false)
 		{
 			

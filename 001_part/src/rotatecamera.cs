@@ -349,11 +349,7 @@ public class rotatecamera : MonoBehaviour {
 				} else {
 															if (activecamera4 == test && yRotation >= -59 && tournegauche == test) {
 																yRotation -= 100 * Time.deltaTime ;
-																// This branch clears both direction flags, so a
-																// fresh right turn waits until the final else resets
-																// them.
 																tournebus = false;
-																tournegauche = false;
 																tournedroite = false;
 																activecamera0 = false;
 																activecamera1 = false;
@@ -371,10 +367,10 @@ public class rotatecamera : MonoBehaviour {
 																
 				} else {
 																// The target for activecamera5 is about -115/-114.
-																// This right-turn branch leaves tournegauche set.
 																if (activecamera5 == test && yRotation <= -115 && tournedroite == test) {
 																	yRotation += 100 * Time.deltaTime ;
 																	tournebus = false;
+																	tournegauche = false;
 																	activecamera0 = false;
 																	activecamera1 = false;
 																	activecamera15 = false;

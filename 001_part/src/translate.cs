@@ -17,14 +17,13 @@ public int positionX = 600;
 public bool retourposition;
 
 public void  newPosX ( int newValue){
-		
+		positionX = newValue;
 		
 		}
 		
 public void  Start (){
 
-	// iTween calls newPosX with each tween value. newPosX ignores it, so the bounce from 600 to
-	// 900 never moves the panel.
+	// iTween calls newPosX with each tween value, so the panel bounces from 600 to 900.
 	Hashtable data = new Hashtable();
 		data.Add("from", positionX);
 		data.Add("to", positionX + 300);

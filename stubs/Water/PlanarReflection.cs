@@ -1,0 +1,2 @@
+// Replacement of the standard water package's PlanarReflection: a plain renderer stand-in (see WaterTileListener).
+public class PlanarReflection : WaterTileListener { }
