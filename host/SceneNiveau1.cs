@@ -12,6 +12,7 @@ public static partial class Scenes
 		With<Collider>(Obj("pente", "glisse"));
 		Perso perso = Player(0, 0, 0);
 		GameObject player = perso.gameObject;
+		player.audio.clip = Clip("musique");
 		Obj("centreperso", "Untagged", 0, 1, 0);
 
 		Camera camera = MainCamera(0, 3, -6);

@@ -74,7 +74,7 @@ public static partial class Scenes
 	{
 		GameObject player = Obj("Reouven", "Player", x, y, z);
 		CharacterController controller = With<CharacterController>(player);
-		With<AudioSource>(player).clip = Clip("musique");
+		With<AudioSource>(player);
 		GameObject[] models = new[] { "Yaniv", "Simhoo", "Rivka" }.Select(n => Obj(n, "Untagged", x, y, z)).ToArray();
 		foreach (GameObject model in models)
 		{

@@ -111,7 +111,10 @@ namespace UnityEngine
 		{
 			if (building) return;
 			foreach (Component c in go.components.ToList())
+			{
 				if (c is MonoBehaviour mb) Awake(mb);
+				else if (c is AudioSource source && source.playOnAwake && source.clip && !source.isPlaying) source.Play();
+			}
 		}
 
 		static void Awake(MonoBehaviour mb)

@@ -11,6 +11,8 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
+		/// <summary>As in Unity, a source with a clip starts playing when its object wakes.</summary>
+		public bool playOnAwake = true;
 		public float volume = 1;
 		public bool loop;
 		public bool isPlaying { get; private set; }
