@@ -30,7 +30,10 @@ public static partial class Scenes
 		room.sound = Clips("chambre-son", 1);
 		With<collisoncaisse>(player);
 		Obj("centrecollider", "Untagged", -0.03083523f, floor + 0.5f, -38.702f);
+		// Two colliders carry the tag: buttonouvre switches the first off for the third character,
+		// collisoncaisse keeps moving the one it then finds.
 		With<Collider>(Obj("caisse-collider", "collider"));
+		With<Collider>(Obj("caisse-collider-petit", "collider"));
 
 
 		GameObject hints = Obj("bouton-ouvre");
