@@ -36,12 +36,15 @@ namespace UnityEngine
 	{
 		public float radius = 0.5f;
 		public float height = 2;
+		public float minMoveDistance = 0.001f;
 		public Vector3 velocity;
 		public bool isGrounded;
 
-		/// <summary>Moves by motion, stopping on the ground; touching it reports OnControllerColliderHit.</summary>
+		/// <summary>Moves by motion, stopping on the ground; touching it reports OnControllerColliderHit.
+		/// A move shorter than minMoveDistance does nothing.</summary>
 		public CollisionFlags Move(Vector3 motion)
 		{
+			if (motion.magnitude < minMoveDistance) return isGrounded ? CollisionFlags.Below : CollisionFlags.None;
 			Vector3 start = transform.position, end = start + motion;
 			float ground = Physics.GroundHeightAt(end.x, end.z);
 			isGrounded = end.y <= ground + 0.001f;
