@@ -30,7 +30,6 @@ namespace UnityEngine
 		public Font font;
 		public GUIStyleState normal = new GUIStyleState();
 		public Vector2 contentOffset;
-		public int fontSize;
 	}
 
 	public class GUIText : Behaviour

@@ -38,7 +38,6 @@ namespace UnityEngine
 		}
 
 		public static bool GetKey(KeyCode key) { return held.Contains(key.ToString()); }
-		public static bool GetKey(string name) { return held.Contains(Key(name)); }
 		public static bool GetKeyDown(KeyCode key) { return down.Contains(key.ToString()); }
 		public static bool GetKeyDown(string name) { return down.Contains(Key(name)); }
 		public static bool GetButton(string name) { return held.Contains(name); }
@@ -99,7 +98,6 @@ namespace UnityEngine
 		public static float time { get { return (float)Loop.time; } }
 		public static float timeSinceLevelLoad { get { return (float)(Loop.time - Loop.levelStart); } }
 		public static float realtimeSinceStartup { get { return (float)Loop.realtime; } }
-		public static int frameCount { get { return Loop.frameCount; } }
 	}
 
 	public static class Screen

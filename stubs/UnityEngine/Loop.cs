@@ -241,11 +241,6 @@ namespace UnityEngine
 			return c;
 		}
 
-		internal static void StopCoroutines(MonoBehaviour owner)
-		{
-			foreach (Coroutine c in coroutines) if (c.owner == (Object)owner) c.done = true;
-		}
-
 		static void Advance(Coroutine c)
 		{
 			try

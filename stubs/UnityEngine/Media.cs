@@ -13,8 +13,6 @@ namespace UnityEngine
 		public AudioClip clip;
 		/// <summary>As in Unity, a source with a clip starts playing when its object wakes.</summary>
 		public bool playOnAwake = true;
-		public float volume = 1;
-		public bool loop;
 		public bool isPlaying { get; private set; }
 
 		void Note(string what, AudioClip c) { Loop.Events.Add("sound " + name + ": " + what + " " + (c ? c.name : "(none)")); }
@@ -23,7 +21,6 @@ namespace UnityEngine
 		public void Stop() { if (isPlaying) Note("stop", clip); isPlaying = false; }
 		public void Pause() { if (isPlaying) Note("pause", clip); isPlaying = false; }
 		public void PlayOneShot(AudioClip c) { Note("one shot", c); }
-		public void PlayOneShot(AudioClip c, float volumeScale) { PlayOneShot(c); }
 	}
 
 	public class AnimationState
@@ -31,7 +28,6 @@ namespace UnityEngine
 		public string name;
 		public WrapMode wrapMode;
 		public int layer;
-		public float speed = 1;
 	}
 
 	public class Animation : Behaviour
@@ -51,16 +47,11 @@ namespace UnityEngine
 
 		public void Stop() { playing = null; }
 
-		public bool Play(string clip) { CrossFade(clip); return true; }
-
 		public void CrossFade(string clip)
 		{
 			if (playing != clip) Loop.Events.Add("animation " + name + ": " + clip);
 			playing = clip;
 		}
-
-		public void CrossFade(string clip, float fadeLength) { CrossFade(clip); }
-		public bool IsPlaying(string clip) { return playing == clip; }
 	}
 
 	public class Material : Object
@@ -71,7 +62,6 @@ namespace UnityEngine
 		public void SetTextureOffset(string property, Vector2 offset) { offsets[property] = offset; }
 		public Vector2 GetTextureOffset(string property) { return offsets.TryGetValue(property, out Vector2 v) ? v : Vector2.zero; }
 		public void SetTextureScale(string property, Vector2 scale) { scales[property] = scale; }
-		public Vector2 GetTextureScale(string property) { return scales.TryGetValue(property, out Vector2 v) ? v : new Vector2(1, 1); }
 	}
 
 	public class Renderer : Component

@@ -118,8 +118,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		public bool CompareTag(string tag) { return this.tag == tag; }
-
 		public void SendMessage(string methodName) { SendMessage(methodName, null); }
 
 		public void SendMessage(string methodName, object value)
@@ -149,7 +147,6 @@ namespace UnityEngine
 		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
 		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
-		public bool CompareTag(string tag) { return gameObject.tag == tag; }
 		public void SendMessage(string methodName) { gameObject.SendMessage(methodName); }
 		public void SendMessage(string methodName, object value) { gameObject.SendMessage(methodName, value); }
 
@@ -175,8 +172,6 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Loop.StartCoroutine(this, routine); }
 
-		public void StopAllCoroutines() { Loop.StopCoroutines(this); }
-
 		public static void print(object message) { Debug.Log(message); }
 	}
 
@@ -194,8 +189,6 @@ namespace UnityEngine
 		}
 
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
-		public Vector3 up { get { return rotation * Vector3.up; } }
-		public Vector3 right { get { return rotation * Vector3.right; } }
 
 		public void Rotate(Vector3 eulers) { rotation = rotation * Quaternion.Euler(eulers); }
 		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
