@@ -24,8 +24,7 @@ public class UIText
 	public UITextInstance addTextInstance(string text, float xPos, float yPos, float scale, int depth, Color color,
 		UITextAlignMode alignMode, UITextVerticalAlignMode verticalAlignMode)
 	{
-		UITextInstance instance = new UITextInstance { parentText = this, text = text, position = new Vector3(xPos, yPos, 0),
-			scale = scale, depth = depth, color = color, alignMode = alignMode, verticalAlignMode = verticalAlignMode };
+		UITextInstance instance = new UITextInstance { text = text, position = new Vector3(xPos, yPos, 0), scale = scale, depth = depth, color = color };
 		UI.firstToolkit.texts.Add(instance);
 		return instance;
 	}
@@ -33,18 +32,12 @@ public class UIText
 
 public class UITextInstance
 {
-	public UIText parentText;
 	public Vector3 position;
 	public float scale;
 	public int depth;
 	public Color color;
 	public bool hidden;
-	public UITextAlignMode alignMode;
-	public UITextVerticalAlignMode verticalAlignMode;
-
 	public string text { get; set; }
 
 	public void setColorForAllLetters(Color color) { this.color = color; }
-
-	public override string ToString() { return "text \"" + text + "\" at " + position + " " + color; }
 }
