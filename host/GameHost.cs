@@ -66,7 +66,10 @@ public class GameHost
 				case "stay": Meet("OnTriggerStay", rest); break;
 				case "leave": Meet("OnTriggerExit", rest); break;
 				case "ground": Ground(Number(words[1]), new Vector3(Number(words[2]), Number(words[3]), Number(words[4]))); break;
-				case "show": Show(); break;
+				case "show":
+					if (rest.Length > 0) ShowObject(rest);
+					else Show();
+					break;
 				case "prefs":
 					foreach (var pref in PlayerPrefs.All()) output.WriteLine("pref " + pref.Key + " = " + pref.Value);
 					break;
@@ -105,6 +108,20 @@ public class GameHost
 		GameObject player = Player(), other = GameObject.Find(name);
 		if (player == null || other == null) output.WriteLine("no active object: " + (player == null ? "player" : name));
 		else Loop.Trigger(message, player, other);
+	}
+
+	/// <summary>One object of the scene: where it stands and, when it has a renderer, its texture offset.</summary>
+	void ShowObject(string name)
+	{
+		GameObject go = GameObject.Find(name);
+		if (go == null)
+		{
+			output.WriteLine("no active object: " + name);
+			return;
+		}
+		Renderer renderer = go.renderer;
+		output.WriteLine("object " + name + " at " + go.transform.position + " angles " + go.transform.eulerAngles + " scale " + go.transform.localScale
+			+ (renderer != null ? " texture offset " + renderer.material.GetTextureOffset("_MainTex") : ""));
 	}
 
 	void Show()
