@@ -80,12 +80,7 @@ namespace UnityEngine
 		/// <summary>Clears the scene, runs SceneBuilder, then wakes what it built, as a level load does.</summary>
 		public static void LoadScene(string name)
 		{
-			foreach (GameObject go in objects) Discard(go);
-			objects.Clear();
-			toStart.Clear();
-			coroutines.Clear();
-			toDestroy.Clear();
-			levelToLoad = null;
+			ClearScene();
 			levelStart = time;
 			Application.loadedLevelName = name;
 			Log("Level loaded: " + name);
@@ -94,6 +89,17 @@ namespace UnityEngine
 			catch (Exception e) { Report(e); }
 			finally { building = false; }
 			foreach (GameObject go in objects.ToList()) if (go.active) Wake(go);
+		}
+
+		/// <summary>Destroys every object, with its pending starts, coroutines and destroys, and any requested load.</summary>
+		static void ClearScene()
+		{
+			foreach (GameObject go in objects) Discard(go);
+			objects.Clear();
+			toStart.Clear();
+			coroutines.Clear();
+			toDestroy.Clear();
+			levelToLoad = null;
 		}
 
 		internal static void RequestLevel(string name) { levelToLoad = name; }
@@ -312,14 +318,9 @@ namespace UnityEngine
 		/// <summary>Starts the program's run afresh: no objects, time at 0, no saved prefs.</summary>
 		public static void Reset()
 		{
-			foreach (GameObject go in objects) Discard(go);
-			objects.Clear();
-			toStart.Clear();
-			coroutines.Clear();
-			toDestroy.Clear();
+			ClearScene();
 			Events.Clear();
 			Errors.Clear();
-			levelToLoad = null;
 			time = realtime = levelStart = fixedPending = 0;
 			frameCount = 0;
 			Time.timeScale = 1;
