@@ -15,10 +15,12 @@ public class GameHost
 
 	public bool Finished { get; private set; }
 
-	public GameHost(TextWriter output, int width, int height, string scoresUrl)
+	/// <param name="prefsFile">the file PlayerPrefs keep between runs; null keeps them in memory for this run only</param>
+	public GameHost(TextWriter output, int width, int height, string scoresUrl, string prefsFile = null)
 	{
 		this.output = output;
 		Loop.Reset();
+		PlayerPrefs.KeepIn(prefsFile);
 		Loop.Output = output;
 		Screen.SetResolution(width, height, false);
 		Scenes.ScoresUrl = scoresUrl;

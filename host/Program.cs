@@ -1,8 +1,11 @@
 using System;
+using System.IO;
 
 /// <summary>
 /// dotnet run --project host -- [--width W --height H] [--scores URL] [SCENE]: builds SCENE (Menu by
 /// default), then reads one command a line from standard input until quit, its end, or the game quits.
+/// The saved preferences (scores, names, language) are kept between runs in Game.prefs.json in the user's
+/// configuration folder.
 /// </summary>
 public static class Program
 {
@@ -20,7 +23,8 @@ public static class Program
 				default: scene = args[i]; break;
 			}
 		}
-		GameHost host = new GameHost(Console.Out, width, height, scores);
+		GameHost host = new GameHost(Console.Out, width, height, scores,
+			Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Game.prefs.json"));
 		host.Start(scene);
 		string line;
 		while (!host.Finished && (line = Console.ReadLine()) != null)

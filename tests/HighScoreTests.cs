@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -65,6 +66,16 @@ public class HighScoreTests
 		Assert.Equal("Ana", PlayerPrefs.GetString("3HScoreName"));
 		Assert.Equal("Xi", PlayerPrefs.GetString("4HScoreName"));
 		Assert.NotEqual(alpha, Highlight().alpha);
+	}
+
+	[Fact]
+	public void A_name_typed_on_the_table_is_on_row_one_in_the_next_run_of_the_program()
+	{
+		string folder = Directory.CreateTempSubdirectory().FullName, file = Path.Combine(folder, "Game.prefs.json");
+		Outdoors.Start(prefsFile: file).Run("touch livre", "wait 1", "touch fin", "wait 10", "type Bob", "type \\n");
+		new Play(prefsFile: file).Start("Scores").Run("wait 0.1");
+		Directory.Delete(folder, true);
+		Assert.True(Play.Drawn("1190") && Play.Drawn("Bob"));
 	}
 
 	[Fact]

@@ -6,9 +6,9 @@ using Xunit;
 /// (statics outlive a test as they outlive a level load), then the scene. Shared by the J4, J5 and J10 tests.</summary>
 public static class Outdoors
 {
-	public static Play Start(string scene = "Niveau1")
+	public static Play Start(string scene = "Niveau1", string prefsFile = null)
 	{
-		Play play = new Play();
+		Play play = new Play(prefsFile: prefsFile);
 		foreach (System.Type type in new[] { typeof(Perso), typeof(CameraRelativeControl), typeof(collision), typeof(rotatecamera), typeof(ZoomCamera), typeof(score), typeof(Timer), typeof(courbe), typeof(Fivebook) })
 			foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Static))
 				if (field.FieldType == typeof(bool)) field.SetValue(null, false);

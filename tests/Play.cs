@@ -12,11 +12,11 @@ public class Play
 	readonly StringWriter output = new StringWriter();
 	public readonly GameHost Host;
 
-	/// <summary>A fresh run of the program: no objects, no saved preferences.</summary>
-	public Play(int width = 1024, int height = 768, string scores = null)
+	/// <summary>A fresh run of the program: no objects, and no saved preferences but those of PREFSFILE.</summary>
+	public Play(int width = 1024, int height = 768, string scores = null, string prefsFile = null)
 	{
 		UnityEngine.Random.seed = 7;
-		Host = new GameHost(output, width, height, scores);
+		Host = new GameHost(output, width, height, scores, prefsFile);
 	}
 
 	public Play Start(string scene)

@@ -1,10 +1,13 @@
 // Stand-in for the Unity engine: saved preferences, the application, the log and the web request.
-// PlayerPrefs live for the whole run of the program; WWW is a real HTTP GET.
+// PlayerPrefs live in memory, or, where the host names a file, in that plain text file between runs;
+// WWW is a real HTTP GET.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Text.Json;
 using System.Threading.Tasks;
 
 namespace UnityEngine
@@ -12,15 +15,34 @@ namespace UnityEngine
 	public static class PlayerPrefs
 	{
 		static readonly Dictionary<string, object> values = new Dictionary<string, object>();
+		static string file;
 
 		public static int GetInt(string key) { return GetInt(key, 0); }
 		public static int GetInt(string key, int defaultValue) { return values.TryGetValue(key, out object v) && v is int i ? i : defaultValue; }
-		public static void SetInt(string key, int value) { values[key] = value; }
+		public static void SetInt(string key, int value) { Set(key, value); }
 		public static string GetString(string key) { return GetString(key, ""); }
 		public static string GetString(string key, string defaultValue) { return values.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
-		public static void SetString(string key, string value) { values[key] = value ?? ""; }
+		public static void SetString(string key, string value) { Set(key, value ?? ""); }
 		public static bool HasKey(string key) { return values.ContainsKey(key); }
-		public static void DeleteAll() { values.Clear(); }
+
+		/// <summary>Keeps the values in the file PATH between runs and reads what it holds; null keeps them in memory only.</summary>
+		public static void KeepIn(string path)
+		{
+			values.Clear();
+			file = path;
+			if (path == null || !File.Exists(path)) return;
+			foreach (JsonProperty saved in JsonDocument.Parse(File.ReadAllText(path)).RootElement.EnumerateObject())
+				values[saved.Name] = saved.Value.ValueKind == JsonValueKind.Number ? saved.Value.GetInt32() : saved.Value.GetString();
+		}
+
+		/// <summary>Every change is written at once, so an ended or killed run loses nothing.</summary>
+		static void Set(string key, object value)
+		{
+			values[key] = value;
+			if (file == null) return;
+			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));
+			File.WriteAllText(file, JsonSerializer.Serialize(All().ToDictionary(p => p.Key, p => p.Value), new JsonSerializerOptions { WriteIndented = true }));
+		}
 
 		/// <summary>Every saved key and value, in key order (for the host).</summary>
 		public static IEnumerable<KeyValuePair<string, object>> All() { return values.OrderBy(p => p.Key, StringComparer.Ordinal); }

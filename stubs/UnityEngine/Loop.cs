@@ -315,7 +315,7 @@ namespace UnityEngine
 			return original is Component ? copy.GetComponent(original.GetType()) : copy;
 		}
 
-		/// <summary>Starts the program's run afresh: no objects, time at 0, no saved prefs.</summary>
+		/// <summary>Starts the program's run afresh: no objects, time at 0, prefs in memory and empty.</summary>
 		public static void Reset()
 		{
 			ClearScene();
@@ -325,7 +325,7 @@ namespace UnityEngine
 			frameCount = 0;
 			Time.timeScale = 1;
 			Input.Clear();
-			PlayerPrefs.DeleteAll();
+			PlayerPrefs.KeepIn(null);
 			Application.quitRequested = false;
 		}
 	}
