@@ -35,9 +35,11 @@ namespace UnityEngine
 				values[saved.Name] = saved.Value.ValueKind == JsonValueKind.Number ? saved.Value.GetInt32() : saved.Value.GetString();
 		}
 
-		/// <summary>Every change is written at once, so an ended or killed run loses nothing.</summary>
+		/// <summary>Every change is written at once, so an ended or killed run loses nothing; the game saves
+		/// some values each frame, so an unchanged value writes nothing.</summary>
 		static void Set(string key, object value)
 		{
+			if (values.TryGetValue(key, out object saved) && saved.Equals(value)) return;
 			values[key] = value;
 			if (file == null) return;
 			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));
