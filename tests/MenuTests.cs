@@ -28,6 +28,9 @@ public class MenuTests
 		play.Run("wait 0.5");
 		Assert.Equal(new[] { 2.6f, 2.6f, 0.05f, 1.48f, 0.09f, 1.4f }, Play.Find<MainMenu>().xPos[2..]);
 		Assert.True(Play.Drawn("curseur"));
+		// The ends that an easing's float arithmetic gives for -0.5 to 0.05 and -0.5 to 0.09.
+		Play.Find<MainMenu>().update5X(0.050000012f);
+		Play.Find<MainMenu>().update7X(0.09000003f);
 		play.Run("click 640 400");
 		Assert.Equal(1, MainMenu.page);
 		Assert.Empty(Loop.Errors);
@@ -82,6 +85,10 @@ public class MenuTests
 		Assert.Equal(new[] { 0, 0, 0 }, Step("key LeftArrow"));
 		Assert.Equal(new[] { 0, 0, 0 }, Step("key LeftArrow"));
 		Assert.Equal(4, Sounds("menu-son0"));
+		// A click picks the character for good, wherever the arrows left the choice.
+		Assert.Equal(new[] { 1, 2, 2 }, Step("click 450 400"));
+		Assert.Equal(new[] { 1, 2, 2 }, Step("wait 0.1"));
+		Assert.Equal(new[] { 0, 0, 0 }, Step("click 100 400"));
 		play.Run("axis Horizontal 1", "wait 0.2", "axis Horizontal 0");
 		Assert.Equal(new[] { 1, 2, 2 }, Step("button 360_AButton"));
 		Assert.Contains("Level loaded: Chambre", play.Run("wait 3.8").Text);

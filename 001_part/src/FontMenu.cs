@@ -129,6 +129,7 @@ public class FontMenu : MonoBehaviour {
 						texture[5] = initexture[5];
 						texture[1] = initexture[1];
 						MainMenu.choixpersonnage("Yaniv",0);
+						choixperso = 0;
 						Perso.choixcharacter = 0;						
 					}		
 			
@@ -149,6 +150,7 @@ public class FontMenu : MonoBehaviour {
 							texture[1] = initexture[1];
 							Perso.choixcharacter = 1;
 							MainMenu.choixpersonnage("Simhoo",1);
+							choixperso = 2;
 						}			
 			}
 			else
@@ -175,6 +177,7 @@ public class FontMenu : MonoBehaviour {
 							texture[1] = initexture[8];
 							Perso.choixcharacter = 2;
 							MainMenu.choixpersonnage("Rivka",2);
+							choixperso = 1;
 						}	
 			}
 			else

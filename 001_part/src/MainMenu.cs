@@ -143,7 +143,7 @@ public class MainMenu : MonoBehaviour {
 		
 		iTween.ValueTo (gameObject, tweenValueToArgumentErm2);
 
-		// Slots 2 to 7 each play once with a staggered delay (0.5 to 3 s) and stop exactly on
+		// Slots 2 to 7 each play once with a staggered delay (0.5 to 3 s) and stop on
 		// their "to" value. OnGUI compares against those end values, so the constants there must
 		// change with them.
 		var tweenValueToArgumentErm3 = new Hashtable();
@@ -329,34 +329,34 @@ public class MainMenu : MonoBehaviour {
 			print (newlangue);
 		}
 			// A click counts only once slots 2 to 7 have all reached their final values. This
-			// blocks clicks while the buttons are sliding in. The exact float equality holds
-			// because iTween sets the "to" value on its final frame.
-			if(GUI.Button(new Rect(Screen.width/xPos[5],Screen.height/1.7f,Screen.width/3.5f,Screen.height/3.5f),tutorial,mystyle) && xPos[2]==2.6f && xPos[3]==2.6f && xPos[4]==0.05f && xPos[5]==1.48f && xPos[6]==0.09f && xPos[7]==1.4f) 
+			// blocks clicks while the buttons are sliding in. The comparison allows for the
+			// rounding of the tween's last value.
+			if(GUI.Button(new Rect(Screen.width/xPos[5],Screen.height/1.7f,Screen.width/3.5f,Screen.height/3.5f),tutorial,mystyle) && Mathf.Approximately(xPos[2],2.6f) && Mathf.Approximately(xPos[3],2.6f) && Mathf.Approximately(xPos[4],0.05f) && Mathf.Approximately(xPos[5],1.48f) && Mathf.Approximately(xPos[6],0.09f) && Mathf.Approximately(xPos[7],1.4f)) 
 			{
 				tutorial=tutorialappuyer;
 				Application.LoadLevel(leveltutorial);
 			}
 			
-			if(GUI.Button(new Rect(Screen.width*xPos[6],Screen.height/1.6f,Screen.width/4,Screen.height/4),score,mystyle) && xPos[2]==2.6f && xPos[3]==2.6f && xPos[4]==0.05f && xPos[5]==1.48f && xPos[6]==0.09f && xPos[7]==1.4f) 
+			if(GUI.Button(new Rect(Screen.width*xPos[6],Screen.height/1.6f,Screen.width/4,Screen.height/4),score,mystyle) && Mathf.Approximately(xPos[2],2.6f) && Mathf.Approximately(xPos[3],2.6f) && Mathf.Approximately(xPos[4],0.05f) && Mathf.Approximately(xPos[5],1.48f) && Mathf.Approximately(xPos[6],0.09f) && Mathf.Approximately(xPos[7],1.4f)) 
 			{
 				score=scoreappuyer;
 				Application.LoadLevel(levelfin);
 			}
 			// This button changes the page instead of loading a scene. Once page is 1, nothing in
 			// this script draws any buttons.
-			if(GUI.Button(new Rect(Screen.width/xPos[2],Screen.height/xPos[3],Screen.width/4,Screen.height/2.5f),commencer,mystyle) && xPos[2]==2.6f && xPos[3]==2.6f && xPos[4]==0.05f && xPos[5]==1.48f && xPos[6]==0.09f && xPos[7]==1.4f) 
+			if(GUI.Button(new Rect(Screen.width/xPos[2],Screen.height/xPos[3],Screen.width/4,Screen.height/2.5f),commencer,mystyle) && Mathf.Approximately(xPos[2],2.6f) && Mathf.Approximately(xPos[3],2.6f) && Mathf.Approximately(xPos[4],0.05f) && Mathf.Approximately(xPos[5],1.48f) && Mathf.Approximately(xPos[6],0.09f) && Mathf.Approximately(xPos[7],1.4f)) 
 			{
 				page=1;
 				commencer=commencerappuyer;
 			}
 			
-			if(GUI.Button(new Rect(Screen.width*xPos[4],Screen.height/4,Screen.width/3.4f,Screen.height/3.4f),credit,mystyle) && xPos[2]==2.6f && xPos[3]==2.6f && xPos[4]==0.05f && xPos[5]==1.48f && xPos[6]==0.09f && xPos[7]==1.4f) 
+			if(GUI.Button(new Rect(Screen.width*xPos[4],Screen.height/4,Screen.width/3.4f,Screen.height/3.4f),credit,mystyle) && Mathf.Approximately(xPos[2],2.6f) && Mathf.Approximately(xPos[3],2.6f) && Mathf.Approximately(xPos[4],0.05f) && Mathf.Approximately(xPos[5],1.48f) && Mathf.Approximately(xPos[6],0.09f) && Mathf.Approximately(xPos[7],1.4f)) 
 			{
 				credit=creditappuyer;
 				Application.LoadLevel(levelcredits);
 			}
 			
-			if(GUI.Button(new Rect(Screen.width/xPos[7],Screen.height/5,Screen.width/3.2f,Screen.height/3.2f),instruction,mystyle) && xPos[2]==2.6f && xPos[3]==2.6f && xPos[4]==0.05f && xPos[5]==1.48f && xPos[6]==0.09f && xPos[7]==1.4f) 
+			if(GUI.Button(new Rect(Screen.width/xPos[7],Screen.height/5,Screen.width/3.2f,Screen.height/3.2f),instruction,mystyle) && Mathf.Approximately(xPos[2],2.6f) && Mathf.Approximately(xPos[3],2.6f) && Mathf.Approximately(xPos[4],0.05f) && Mathf.Approximately(xPos[5],1.48f) && Mathf.Approximately(xPos[6],0.09f) && Mathf.Approximately(xPos[7],1.4f)) 
 			{
 
 				instruction=instructionappuyer;
