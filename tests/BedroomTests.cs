@@ -34,6 +34,10 @@ public class BedroomTests
 		Assert.Equal(0, score.newScore);
 		play.Run("wait 13");
 		Assert.Equal(100, score.newScore);
+		// Back in control, the child walks at 0.6 × 0.6 units a second, once per step.
+		float x = GameHost.Player().transform.position.x;
+		play.Run("axis Vertical 1", "wait 1");
+		Assert.InRange(x - GameHost.Player().transform.position.x, 0.3f, 0.4f);
 		Assert.Empty(Loop.Errors);
 	}
 

@@ -474,10 +474,13 @@ public class Perso : MonoBehaviour
 				controller.height = 0.55f;
 		
 		
-        // The yield here also delays this call's movement and gravity below by 11 seconds.
+        // The yield here also delays this call's movement and gravity below by 11 seconds. Only
+        // the first call to wake hands control back; the later ones stop, since the calls of the
+        // steps after it move the player.
         if(cameraniveau0.reprisecontrole == ele && !acte)
   	 	{
 	  	yield return new WaitForSeconds(11);
+	  	if(acte) yield break;
         buttonouvre.bouge= true;
   	 	acte = true;
   	 	}

@@ -58,7 +58,7 @@ public class cameraniveau0 : MonoBehaviour
 	public new virtual IEnumerator OnTriggerEnter (Collider other)
 	{
 		bool a = true;
-		// Exactly one CameraNActive flag is left true per zone. varmaison.FixedUpdate tests
+		// Exactly one CameraNActive flag is left true per zone. varmaison.Update tests
 		// Camera4 first, then 0, 1, 2, 3.
 		if (other.gameObject.name == "ouvre-armoire")
 		{

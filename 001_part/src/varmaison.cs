@@ -36,10 +36,10 @@ public class varmaison : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Each physics step snaps this transform to a fixed pose. The first true flag wins, in the
+	/// Each frame snaps this transform to a fixed pose. The first true flag wins, in the
 	/// order 4, 0, 1, 2, 3. If none is true, the transform is left unchanged.
 	/// </summary>
-	public new virtual void FixedUpdate ()
+	public new virtual void Update ()
 	{
 		bool a = true;
 		if (Input.GetKeyDown(KeyCode.B))
