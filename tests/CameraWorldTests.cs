@@ -4,7 +4,7 @@ using Xunit;
 public class CameraWorldTests
 {
 	[Fact]
-	public void The_camera4_preset_turns_the_yaw_down_to_minus_60_and_stops_there()
+	public void The_camera4_preset_turns_the_yaw_down_to_minus_60_and_stops_there_and_camera6_spins_it()
 	{
 		Play play = Outdoors.Start().Run("wait 0.5", "touch changement-camera4", "wait 0.2");
 		rotatecamera camera = Play.Find<rotatecamera>();
@@ -14,6 +14,9 @@ public class CameraWorldTests
 		play.Run("wait 1");
 		Assert.InRange(camera.yRotation, -61, -58);
 		Assert.False(rotatecamera.activecamera4);
+		float yaw = camera.transform.eulerAngles.y;
+		play.Run("touch changement-camera6", "wait 1");
+		Assert.InRange((yaw - camera.transform.eulerAngles.y + 360) % 360, 48, 52);
 	}
 
 	[Fact]

@@ -113,6 +113,10 @@ public class MovementTests
 		Assert.Equal(Vector3.zero, sled.transform.position);
 		play.Run("ground 0 0.7071 0.7071 0", "wait 1");
 		Assert.True(sled.transform.position.x > 1, "x " + sled.transform.position.x);
+		play.Run("ground 0 0 1 0", "wait 0.1");
+		Vector3 stopped = sled.transform.position;
+		play.Run("wait 1");
+		Assert.Equal(stopped, sled.transform.position);
 		Assert.Empty(Loop.Errors);
 	}
 }

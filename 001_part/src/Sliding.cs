@@ -45,7 +45,8 @@ public class Sliding : MonoBehaviour {
                 moveDirection *= slideSpeedModifier;
             }
         }
-        CameraRelativeControl.character.Move( moveDirection * Time.deltaTime );
+        if ( areSliding )
+            CameraRelativeControl.character.Move( moveDirection * Time.deltaTime );
     }
 	
 	

@@ -164,6 +164,7 @@ public class collision : MonoBehaviour
 		{
 			// Boarding the bus ends skating before the bus camera and path take over.
 			Perso.changeanim = false;
+			CameraRelativeControl.AnimSmatphone = false;
 			rotatecamera.tournebus = true;
 			courbe.activebus = true;
 			questionitem.active = true;

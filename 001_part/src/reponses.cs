@@ -695,7 +695,7 @@ public class reponses : MonoBehaviour {
 			camerascript.cameraactive3=false;
 			CameraRelativeControl.pause=false;
 			collision.effacequestion=true;
-			q5active=false;
+			q6active=false;
 		}
 	}
 

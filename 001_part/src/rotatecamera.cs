@@ -277,15 +277,16 @@ public class rotatecamera : MonoBehaviour {
 
 											} else {
 												// activecamera37 rotates the transform directly by
-												// -50 degrees per second instead of setting
-												// yRotation. The next step's eulerAngles assignment
-												// overwrites that rotation with yRotation.
+												// -50 degrees per second and takes yRotation from
+												// it, so the next step's eulerAngles assignment
+												// keeps the turn.
 												if (activecamera37 == test && cameratourne <= 2 && tournedroite == test) {
 													// cameratourne starts at 100 and only ever decreases
 													// by 0.5 per second, so this branch fires only after
 													// a long countdown.
 													cameratourne -= 0.5f * Time.deltaTime ;
 													transform.Rotate(new Vector3(0, -50, 0) * Time.deltaTime);
+													yRotation = transform.eulerAngles.y;
 													tournebus = false;
 													tournegauche = false;
 													activecamera0 = false;
@@ -309,6 +310,7 @@ public class rotatecamera : MonoBehaviour {
 													if (activecamera37 == test && cameratourne >= 3 && tournegauche == test) {
 														cameratourne -= 0.5f * Time.deltaTime ;
 														transform.Rotate(new Vector3(0, -50, 0) * Time.deltaTime);
+														yRotation = transform.eulerAngles.y;
 														tournebus = false;
 														tournedroite = false;
 														activecamera0 = false;
@@ -411,6 +413,7 @@ public class rotatecamera : MonoBehaviour {
 																		if (activecamera6 == test && cameratourne > -0.7f) {
 																			cameratourne -= 0.5f * Time.deltaTime ;
 																			transform.Rotate(new Vector3(0, -50, 0) * Time.deltaTime);
+																			yRotation = transform.eulerAngles.y;
 																			tournebus = false;
 																			activecamera0 = false;
 																			activecamera1 = false;
@@ -515,6 +518,7 @@ public class rotatecamera : MonoBehaviour {
 																							if (activecamerastade1 == test && cameratourne > 1) {
 																								cameratourne -= 0.5f * Time.deltaTime ;
 																								transform.Rotate(new Vector3(0, -50, 0) * Time.deltaTime);
+																								yRotation = transform.eulerAngles.y;
 																								tournebus = false;
 																								activecamera0 = false;
 																								activecamera1 = false;

@@ -11,9 +11,8 @@ Perso.changeanim = false;
 	
 	}
 	
-	public void  FixedUpdate (){
-		// GetKeyDown inside FixedUpdate can miss presses, because fixed steps do not run every
-		// frame.
+	public void  Update (){
+		// Read each frame: a fixed step does not run every frame, so it could miss the press.
 		if (Input.GetKeyDown(KeyCode.N))Perso.changeanim = true;
 		
 	}
