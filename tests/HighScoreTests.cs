@@ -50,21 +50,23 @@ public class HighScoreTests
 		Assert.Empty(Loop.Errors);
 	}
 
-	[Fact]
-	public void A_score_landing_on_row_three_blinks_there_and_takes_the_typed_name()
+	[Theory]
+	[InlineData(100, 2.1f, 3)] // under the new score: the new one takes row three
+	[InlineData(300, 1.6f, 4)] // a tie: the new one goes under the older entry, on row four
+	public void A_score_landing_on_row_three_or_under_a_tie_there_blinks_there_and_takes_the_typed_name(int third, float y, int row)
 	{
 		Play play = Played(300);
 		Row(1, 900, 0, "Zed");
 		Row(2, 500, 0, "Yan");
-		Row(3, 100, 61, "Xi");
+		Row(3, third, 61, "Xi");
 		play.Start("Scores").Run("wait 0.1");
 		Assert.True(Play.Drawn("1: 1sec") && Play.Drawn("Xi"));
 		float alpha = Highlight().alpha;
-		Assert.Equal(768 / 2.1f, Highlight().rect.y, 1);
+		Assert.Equal(768 / y, Highlight().rect.y, 1);
 		play.Run("type Al\\bna", "type \\n");
 		Assert.Contains("User entered his name: Ana", play.Text);
-		Assert.Equal("Ana", PlayerPrefs.GetString("3HScoreName"));
-		Assert.Equal("Xi", PlayerPrefs.GetString("4HScoreName"));
+		Assert.Equal("Ana", PlayerPrefs.GetString(row + "HScoreName"));
+		Assert.Equal("Xi", PlayerPrefs.GetString((row == 3 ? 4 : 3) + "HScoreName"));
 		Assert.NotEqual(alpha, Highlight().alpha);
 	}
 

@@ -57,9 +57,9 @@ public class Score2 : MonoBehaviour
 	
 	public new virtual void Update ()
 	{
-		// Row two is active when the new score ties or beats the second record and stays below the
-		// first.
-		if (Score2.HighScore2 <= this.newScore && this.newScore < Score1.HighScore)
+		// Row two is active when the new score is the second record and above the third: score.AddScore
+		// puts a tie under the older entry, so a score lands on the lowest row that holds it.
+		if (Score2.HighScore2 == this.newScore && this.newScore > Score3.SavedScore3)
 		{
 			this.ChangeColors();
 			// Saved before this frame's keystrokes, as in Score1.
@@ -109,7 +109,7 @@ public class Score2 : MonoBehaviour
 		// Set before DrawTexture so the highlight bar fades with alpha.
 		GUI.color = new Color((float)1, (float)1, (float)1, this.alpha);
 		
-		if (Score2.HighScore2 <= this.newScore && this.newScore < Score1.HighScore)
+		if (Score2.HighScore2 == this.newScore && this.newScore > Score3.SavedScore3)
 			GUI.DrawTexture(new Rect((float)(Screen.width / 1000), (float)(Screen.height / 3), (float)(Screen.width), (float)(Screen.height / 10)), this.selectline);
 	}
 	

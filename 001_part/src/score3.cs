@@ -71,9 +71,9 @@ public class Score3 : MonoBehaviour{
     public virtual void Update() {
 
 
-        // The last game's score belongs here if it is at least slot 3's score and below slot 2's,
-        // so a tie with slot 3 lands here.
-        if (newScore >= SavedScore3 && newScore <  Score2.HighScore2)
+        // The last game's score landed here if it is slot 3's score and above slot 4's, since a tie
+        // goes under the older entry.
+        if (newScore == SavedScore3 && newScore > Score4.SavedScore4)
         {
 
             ChangeColors();
@@ -131,7 +131,7 @@ public class Score3 : MonoBehaviour{
 
         // Screen.width/1000 is integer division, so the bar starts at x 0 on screens narrower than
         // 1000 pixels.
-        if (newScore>=SavedScore3 && newScore<Score2.HighScore2)
+        if (newScore==SavedScore3 && newScore>Score4.SavedScore4)
             GUI.DrawTexture(new Rect(Screen.width/1000,Screen.height/2.1f,Screen.width,Screen.height/10),selectline);
 
 

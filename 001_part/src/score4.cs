@@ -70,9 +70,9 @@ public class Score4 : MonoBehaviour{
     public virtual void Update() {
 
 
-        // This reads the static that Score3 fills in its Start. Until Score3 has run, it holds its
+        // This reads the static that Score5 fills in its Start. Until Score5 has run, it holds its
         // previous value, which is 0 on first launch.
-        if (newScore>=SavedScore4 && newScore<Score3.SavedScore3)
+        if (newScore==SavedScore4 && newScore>Score5.SavedScore5)
         {
 
             ChangeColors();
@@ -128,8 +128,8 @@ public class Score4 : MonoBehaviour{
 
 
 
-        // A tie with slot 4's score highlights this row. A tie with slot 3's score does not.
-        if (newScore>=SavedScore4 && newScore<Score3.SavedScore3)
+        // A tie with slot 5's score does not highlight this row: the new entry went under it.
+        if (newScore==SavedScore4 && newScore>Score5.SavedScore5)
             GUI.DrawTexture(new Rect(Screen.width/1000,Screen.height/1.6f,Screen.width,Screen.height/10),selectline);
 
 

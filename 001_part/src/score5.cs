@@ -73,9 +73,8 @@ public class Score5 : MonoBehaviour{
     public virtual void Update() {
 
 
-        // This depends on Score4.SavedScore4, which Score4 loads in its Start. A score equal to
-        // slot 4's belongs to slot 4, not here.
-        if (newScore>=SavedScore5 && newScore<Score4.SavedScore4)
+        // A score equal to slot 4's went under it, so it belongs here when slot 5 holds it.
+        if (newScore==SavedScore5)
         {
 
             ChangeColors();
@@ -130,7 +129,7 @@ public class Score5 : MonoBehaviour{
 
 
         // The bar sits at height/1.3, just above the row text at height/1.28.
-        if (newScore>=SavedScore5 && newScore<Score4.SavedScore4)
+        if (newScore==SavedScore5)
             GUI.DrawTexture(new Rect(Screen.width/1000,Screen.height/1.3f,Screen.width,Screen.height/10),selectline);
             
 
