@@ -52,8 +52,9 @@ public class OnlineScoresTests : System.IDisposable
 		Assert.False(Play.Drawn("70"));
 		play.Run("click 900 680", "wait 0.1");
 		Assert.False(HSController.buttonResWebsiteScore);
+		Post(hs, "Cy", 1500, 30);
 		play.Run("click 900 680", "wait 0.1");
-		Assert.True(HSController.buttonResWebsiteScore);
+		Assert.True(Play.Drawn("Cy") && Play.Drawn("Ben") && !Play.Drawn("Ana"));
 		Assert.Empty(Loop.Errors);
 	}
 
@@ -64,6 +65,16 @@ public class OnlineScoresTests : System.IDisposable
 		Post(hs, "Ana", 900, 20);
 		Assert.Contains("There was an error posting the high score: 403", play.Text);
 		Assert.Equal(0, service.Count);
+	}
+
+	[Fact]
+	public void An_empty_list_leaves_the_rows_as_they_were()
+	{
+		Open("YOUR_SECRET_KEY");
+		play.Run("click 900 680", "wait 0.1");
+		Assert.True(Play.Drawn("70") && Play.Drawn("Score Site"));
+		Assert.False(HSController.buttonResWebsiteScore);
+		Assert.Empty(Loop.Errors);
 	}
 
 	[Fact]

@@ -67,6 +67,7 @@ public class HSController : MonoBehaviour
 			// skipped, so "a;b;c\nd;e;f\n" gives two entries. A line with fewer than three fields
 			// throws.
 			string[] aData = ((string[])hs_get.text.Split(((char[])new char[]{'\n'})));
+			resUserWebsite.Clear();
 			for (  			int i = 0;
  i < aData.Length - 1; i++)
 			{
@@ -80,6 +81,8 @@ public class HSController : MonoBehaviour
 			      
 			// Raised only after parsing succeeds. While it is true, Score1 reads entry 0 and
 			// Score2 reads entry 1, so the response needs at least two lines.
+			if (resUserWebsite.Count < 2)
+				yield break;
 			HSController.buttonResWebsiteScore = true;
 			print(resUserWebsite[0].getScoreUser());
 			print(resUserWebsite[0].getTimeUser());
@@ -92,6 +95,8 @@ public class HSController : MonoBehaviour
 		GUI.depth = this.guiDepth;
 		if (HSController.buttonResWebsiteScore)
 			this.buttonLabelScore = "Back";
+		else
+			this.buttonLabelScore = "Score Site";
 		
 		// The button sits at 87% of width and height, sized 10% of each. On 1024x768 that is about
 		// (891, 668), 102x77.
