@@ -3,30 +3,29 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 [Serializable]
 public class HSController : MonoBehaviour
 {
-	String secretKey = "YOUR_SECRET_KEY";
-	public System.String addScoreUrl = "http://www.scores.example?webservice=true&addScore=true&";
-  	public System.String highscoreUrl = "http://www.scores.example?webservice=true&getScore=true&";
+	string secretKey = "YOUR_SECRET_KEY";
+	public string addScoreUrl = "http://www.scores.example?webservice=true&addScore=true&";
+  	public string highscoreUrl = "http://www.scores.example?webservice=true&getScore=true&";
 	
 	public int score = 1203;
-	public System.String aName = "Dana";
+	public string aName = "Dana";
 	public int time = 20;
 	public int guiDepth = 3;
 	public GUIText[] tabGuiText;
 	[NonSerialized]
 	public static List<ResUserWebsite> resUserWebsite = new List<ResUserWebsite>();
 	
-	public System.String buttonLabelScore = "Score Site";
+	public string buttonLabelScore = "Score Site";
 
 	[NonSerialized]
 	public static bool buttonResWebsiteScore = false;
 	
 	
-	public new virtual void Start ()
+	public virtual void Start ()
 	{ }
 	
 	
@@ -34,7 +33,7 @@ public class HSController : MonoBehaviour
 	/// The MD5 covers name, then score, then secretKey, concatenated in that order. time is sent
 	/// but not hashed.
 	/// </summary>
-	public new virtual IEnumerator postScore (object name, object score)
+	public virtual IEnumerator postScore (object name, object score)
 	{
 		object hashSource = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", name, score), this.secretKey);
 		if (!(hashSource is string))
@@ -49,29 +48,28 @@ public class HSController : MonoBehaviour
 		WWW hs_post  = new WWW(highscore_url);
 		yield return hs_post;
 		if (!string.IsNullOrEmpty(hs_post.error))
-			print(RuntimeServices.op_Addition("There was an error posting the high score: ", hs_post.error));
+			print("There was an error posting the high score: " + hs_post.error);
 		else
 			print(hs_post.text);
 	}
 	
-	public new virtual IEnumerator getScores ()
+	public virtual IEnumerator getScores ()
 	{
 		this.gameObject.guiText.text = "Loading Scores";
 		WWW hs_get  = new WWW(this.highscoreUrl);
 		yield return hs_get;
 		if (!string.IsNullOrEmpty(hs_get.error))
-			print(RuntimeServices.op_Addition("There was an error getting the high score: ", hs_get.error));
+			print("There was an error getting the high score: " + hs_get.error);
 		else
 		{
 			// One entry per line, with three ';'-separated fields. The last split element is
 			// skipped, so "a;b;c\nd;e;f\n" gives two entries. A line with fewer than three fields
 			// throws.
-			string[] aData = ((string[])hs_get.text.Split(((char[])new char[]{'\n'})));
+			string[] aData = hs_get.text.Split(new char[]{'\n'});
 			resUserWebsite.Clear();
-			for (  			int i = 0;
- i < aData.Length - 1; i++)
+			for (int i = 0; i < aData.Length - 1; i++)
 			{
-				string[] words = aData[i].Split(((char[])new char[]{';'}));
+				string[] words = aData[i].Split(new char[]{';'});
 				resUserWebsite.Add(new ResUserWebsite(
 				                                         words[0],
 				                                         words[1],
@@ -90,7 +88,7 @@ public class HSController : MonoBehaviour
 		}
 	}
 	
-	public new virtual void OnGUI ()
+	public virtual void OnGUI ()
 	{
 		GUI.depth = this.guiDepth;
 		if (HSController.buttonResWebsiteScore)
@@ -113,5 +111,5 @@ public class HSController : MonoBehaviour
 		}
 	}
 	
-	public new virtual void Main () {}
+	public virtual void Main () {}
 }

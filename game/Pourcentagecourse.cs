@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 [Serializable]
 public class Pourcentagecourse : MonoBehaviour
@@ -13,10 +11,10 @@ public class Pourcentagecourse : MonoBehaviour
 	public GUIStyle style;
 	public float val;
 	
-	public new virtual void Start ()
+	public virtual void Start ()
 	{
 		style.font = this.GalaxyTab;
-		val = (float)1.11;
+		val = 1.11f;
 		// GetInt returns 0 when "pourcentage" was never saved.
 		pourcent = PlayerPrefs.GetInt("pourcentage");
 		guiText.text = pourcent.ToString();
@@ -25,10 +23,10 @@ public class Pourcentagecourse : MonoBehaviour
 	/// <summary>
 	/// The label sits at width/2.8, height/1.11. On 1024x768 that is about x 366, y 692.
 	/// </summary>
-	public new virtual void OnGUI ()
+	public virtual void OnGUI ()
 	{
-		GUI.Label(new Rect((float)(Screen.width / 2.8), (float)(Screen.height / this.val), (float)(Screen.width / 2), (float)(Screen.height / 3)), guiText.text, this.style);
+		GUI.Label(new Rect((float)(Screen.width / 2.8), Screen.height / this.val, Screen.width / 2, Screen.height / 3), guiText.text, this.style);
 	}
 	
-	public new virtual void Main () {}
+	public virtual void Main () {}
 }

@@ -1,21 +1,19 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 [Serializable]
 public class Restart : MonoBehaviour
 {
-	public System.String levelToLoad;
+	public string levelToLoad;
 
-  public new virtual void Start()
+  public virtual void Start()
   { 
 		// replay reloads levelToLoad and quit loads the scene "Menu". Positions are fractions of
 		// the screen from the top left.
 		UIContinuousButton replay = UIContinuousButton.create("replay.png", "replay_anime.png", 0, 0);
-		replay.onTouchUpInside += onTouchUpInsideOptionsButton;
+		replay.onTouchUpInside += onTouchUpInsideReplayButton;
 
-		UIContinuousButton quit = (UIContinuousButton.create("quit.png", "quit_anime.png", 0, 0));
+		UIContinuousButton quit = UIContinuousButton.create("quit.png", "quit_anime.png", 0, 0);
 		quit.onTouchUpInside += onTouchUpInsideQuitButton;
 
 		if (Screen.width >= 1024) 
@@ -30,15 +28,15 @@ public class Restart : MonoBehaviour
 		}
 	}
 
-	public new virtual void onTouchUpInsideOptionsButton(System.Object UIButton)
+	public virtual void onTouchUpInsideReplayButton(object sender)
 	{
 		Application.LoadLevel (levelToLoad);
 	}
 
-	public new virtual void onTouchUpInsideQuitButton(System.Object UIButton)
+	public virtual void onTouchUpInsideQuitButton(object sender)
 	{
 		Application.LoadLevel ("Menu");
 	}
 	
-	public new virtual void Main () {}
+	public virtual void Main () {}
 }

@@ -1,8 +1,5 @@
 using System;
-using System.Collections;
 using UnityEngine;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 [Serializable]
 public class Score1 : MonoBehaviour
@@ -11,8 +8,8 @@ public class Score1 : MonoBehaviour
 	public int Time1;
 	[NonSerialized]
 	public static int HighScore;
-	public System.String Name1;
-	public System.String Timetext;
+	public string Name1;
+	public string Timetext;
 	public GUIStyle style;
 	public bool test;
 	public Texture2D selectline;
@@ -38,30 +35,30 @@ public class Score1 : MonoBehaviour
 	/// alpha moves back and forth between about 0.1 and 0.9 at 0.7 per second. One sweep takes
 	/// about 1.14 s, whatever the frame rate.
 	/// </summary>
-	public new virtual void ChangeColors ()
+	public virtual void ChangeColors ()
 	{
 		if (!this.borneSup)
 		{
-			this.alpha += (float)0.7 * Time.deltaTime;
-			if (((double)(this.alpha - (float)0.9)) >= 0.0)
+			this.alpha += 0.7f * Time.deltaTime;
+			if (this.alpha - 0.9f >= 0)
 				this.borneSup = true;
 		}
 		else
 		{
-			this.alpha -= (float)0.7 * Time.deltaTime;
-			if (((double)(this.alpha - (float)0.1)) <= 0.0)
+			this.alpha -= 0.7f * Time.deltaTime;
+			if (this.alpha - 0.1f <= 0)
 				this.borneSup = !this.borneSup;
 		}
 	}
 	
-	public new virtual void Awake ()
+	public virtual void Awake ()
 	{
 		// Awake runs before every Start in the scene, so this call precedes the PlayerPrefs reads
 		// below.
 		score.AddScore(score.newName, score.newScore, score.newTime);
 	}
 	
-	public new virtual void Start ()
+	public virtual void Start ()
 	{
 		// Missing keys read as 0 or an empty string. 0HScore holds the score just played.
 		Score1.HighScore = PlayerPrefs.GetInt("1HScore");
@@ -77,7 +74,7 @@ public class Score1 : MonoBehaviour
 			style.font = iphone4;
 	}
 	
-	public new virtual void Update ()
+	public virtual void Update ()
 	{
 		// This row takes the name when the new score ties or beats the stored first score and is
 		// strictly above the second.
@@ -88,10 +85,8 @@ public class Score1 : MonoBehaviour
 			// The name is saved before this frame's keystrokes are applied, so the stored value
 			// trails typing by one frame.
 			PlayerPrefs.SetString("1HScoreName", this.Name1);
-			IEnumerator a_ = UnityRuntimeServices.GetEnumerator(Input.inputString);
-			while (a_.MoveNext())
+			foreach (char c in Input.inputString)
 			{
-				char c = (char)RuntimeServices.UnboxChar(a_.Current);
 				// Backspace on an empty name is ignored. Return or newline only logs and never
 				// ends input.
 				if (c == '\b')
@@ -101,22 +96,21 @@ public class Score1 : MonoBehaviour
 				}
 				else
 					if (c == '\r' || c == '\n')
-						print(RuntimeServices.op_Addition("User entered his name: ", this.Name1));
+						print("User entered his name: " + this.Name1);
 					else
 					{
-						this.Name1 = RuntimeServices.op_Addition(this.Name1, c);
-						UnityRuntimeServices.Update(a_, c);
+						this.Name1 = this.Name1 + c;
 					}
 			}
 		}
 	}
 	
-	public new virtual void OnGUI ()
+	public virtual void OnGUI ()
 	{
 		// Seconds split into minutes and remainder, e.g. 135 gives "2: 15sec".
-		int a  = this.Time1 / 60;
-		int b  = this.Time1 % 60;
-		this.Timetext = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(a.ToString(), ": "), b.ToString()), "sec");
+		int minutes  = this.Time1 / 60;
+		int seconds  = this.Time1 % 60;
+		this.Timetext = minutes + ": " + seconds + "sec";
 		
 		// While online results are shown, this row displays entry 0 instead of the local record.
 		if (HSController.buttonResWebsiteScore) {
@@ -125,18 +119,18 @@ public class Score1 : MonoBehaviour
 			this.Name1 = HSController.resUserWebsite[0].getNameUser();
 		}
 		
-		GUI.Label(new Rect(Screen.width - (Screen.width / 1.3f), (Screen.height / 5.2f), (float)(Screen.width / 2), (float)(Screen.height / 3)), guiText.text, this.style);
-		GUI.Label(new Rect((Screen.width - (Screen.width / 2)), (Screen.height / 5.2f), (float)(Screen.width / 2), (float)(Screen.height / 3)), this.Timetext, this.style);
-		if (GUI.Button(new Rect(Screen.width - (Screen.width / 4.5f), (Screen.height / 5.2f), (float)(Screen.width / 2), (float)(Screen.height / 3)), Name1, style))
+		GUI.Label(new Rect(Screen.width - (Screen.width / 1.3f), (Screen.height / 5.2f), Screen.width / 2, Screen.height / 3), guiText.text, this.style);
+		GUI.Label(new Rect((Screen.width - (Screen.width / 2)), (Screen.height / 5.2f), Screen.width / 2, Screen.height / 3), this.Timetext, this.style);
+		if (GUI.Button(new Rect(Screen.width - (Screen.width / 4.5f), (Screen.height / 5.2f), Screen.width / 2, Screen.height / 3), Name1, style))
 		{
 			
 		}
 		
 		// Set after the labels, so the alpha pulse applies to the highlight bar drawn next.
-		GUI.color = new Color((float)1, (float)1, (float)1, this.alpha);
+		GUI.color = new Color(1, 1, 1, this.alpha);
 		if (Score1.HighScore <= this.newScore && newScore > Score2.HighScore2)
 		{
-			GUI.DrawTexture(new Rect((float)(Screen.width / 1000), (float)(Screen.height / 5.5), (float)(Screen.width), (float)(Screen.height / 10)), this.selectline);
+			GUI.DrawTexture(new Rect(Screen.width / 1000, (float)(Screen.height / 5.5), Screen.width, Screen.height / 10), this.selectline);
 		
 			if (!this.ouvert)
 			{
@@ -146,5 +140,5 @@ public class Score1 : MonoBehaviour
 		}
 	}
 
-	public new virtual void Main () {}
+	public virtual void Main () {}
 }

@@ -1,8 +1,5 @@
 using System;
-using System.Collections;
 using UnityEngine;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 [Serializable]
 public class Score2 : MonoBehaviour
@@ -12,7 +9,7 @@ public class Score2 : MonoBehaviour
 	[NonSerialized]
 	public static int HighScore2;
 	[NonSerialized]
-	public static System.String Name2;
+	public static string Name2;
 	public GUIStyle style;
 	public Texture2D selectline;
 	public float alpha;
@@ -24,23 +21,23 @@ public class Score2 : MonoBehaviour
 	/// <summary>
 	/// The step is per frame, not time-scaled. Going from 0.1 to 0.9 takes 40 frames.
 	/// </summary>
-	public new virtual void ChangeColors ()
+	public virtual void ChangeColors ()
 	{
 		if (!this.borneSup)
 		{
-			this.alpha += (float)0.02;
-			if (((double)(this.alpha - (float)0.9)) >= 0.0)
+			this.alpha += 0.02f;
+			if (this.alpha - 0.9f >= 0)
 				this.borneSup = true;
 		}
 		else
 		{
-			this.alpha -= (float)0.02;
-			if (((double)(this.alpha - (float)0.1)) <= 0.0)
+			this.alpha -= 0.02f;
+			if (this.alpha - 0.1f <= 0)
 				this.borneSup = !this.borneSup;
 		}
 	}
 	
-	public new virtual void Start ()
+	public virtual void Start ()
 	{
 		if (Screen.width < 1024 && Screen.height < 768) 
 		  	style.font = iphone3;
@@ -55,7 +52,7 @@ public class Score2 : MonoBehaviour
 		guiText.text = Score2.HighScore2.ToString();
 	}
 	
-	public new virtual void Update ()
+	public virtual void Update ()
 	{
 		// Row two is active when the new score is the second record and above the third: score.AddScore
 		// puts a tie under the older entry, so a score lands on the lowest row that holds it.
@@ -64,10 +61,8 @@ public class Score2 : MonoBehaviour
 			this.ChangeColors();
 			// Saved before this frame's keystrokes, as in Score1.
 			PlayerPrefs.SetString("2HScoreName", Score2.Name2);
-			IEnumerator a_ = UnityRuntimeServices.GetEnumerator(Input.inputString);
-			while (a_.MoveNext())
+			foreach (char c in Input.inputString)
 			{
-				char c = (char)RuntimeServices.UnboxChar(a_.Current);
 				if (c == '\b')
 				{
 					if (Score2.Name2.Length != 0)
@@ -75,43 +70,42 @@ public class Score2 : MonoBehaviour
 				}
 				else
 					if (c == '\r' || c == '\n')
-						print(RuntimeServices.op_Addition("User entered his name: ", Score2.Name2));
+						print("User entered his name: " + Score2.Name2);
 					else
 					{
-						Score2.Name2 = RuntimeServices.op_Addition(Score2.Name2, c);
-						UnityRuntimeServices.Update(a_, c);
+						Score2.Name2 = Score2.Name2 + c;
 					}
 			}
 		}
 	}
 	
-	public new virtual void OnGUI ()
+	public virtual void OnGUI ()
 	{
 		// Same format as Score1, e.g. 75 gives "1: 15sec".
-		int a  = this.Time2 / 60;
-		int b  = this.Time2 % 60;
-		string Text_2  = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(a.ToString(), ": "), b.ToString()), "sec");
+		int minutes  = this.Time2 / 60;
+		int seconds  = this.Time2 % 60;
+		string Timetext  = minutes + ": " + seconds + "sec";
 		
 		// Reads entry 1, so at least two entries must have been parsed.
 		if (HSController.buttonResWebsiteScore) {
 			guiText.text = HSController.resUserWebsite[1].getScoreUser();
-			Text_2 = HSController.resUserWebsite[1].getTimeUser();
+			Timetext = HSController.resUserWebsite[1].getTimeUser();
 			Score2.Name2 = HSController.resUserWebsite[1].getNameUser();
 		}
 		
-		GUI.Label(new Rect(Screen.width - (Screen.width / 1.3f), (Screen.height / 2.9f), (float)(Screen.width / 2), (float)(Screen.height / 3)), guiText.text, this.style);
-		GUI.Label(new Rect((Screen.width - (Screen.width / 2)), (Screen.height / 2.9f), (float)(Screen.width / 2), (float)(Screen.height / 3)), Text_2, this.style);
+		GUI.Label(new Rect(Screen.width - (Screen.width / 1.3f), (Screen.height / 2.9f), Screen.width / 2, Screen.height / 3), guiText.text, this.style);
+		GUI.Label(new Rect((Screen.width - (Screen.width / 2)), (Screen.height / 2.9f), Screen.width / 2, Screen.height / 3), Timetext, this.style);
 		
-		if (GUI.Button(new Rect(Screen.width - (Screen.width / 4.5f), (Screen.height / 2.9f), (float)(Screen.width / 2), (float)(Screen.height / 3)), Name2, style))
+		if (GUI.Button(new Rect(Screen.width - (Screen.width / 4.5f), (Screen.height / 2.9f), Screen.width / 2, Screen.height / 3), Name2, style))
 		{
 			
 		}
 		// Set before DrawTexture so the highlight bar fades with alpha.
-		GUI.color = new Color((float)1, (float)1, (float)1, this.alpha);
+		GUI.color = new Color(1, 1, 1, this.alpha);
 		
 		if (Score2.HighScore2 == this.newScore && this.newScore > Score3.SavedScore3)
-			GUI.DrawTexture(new Rect((float)(Screen.width / 1000), (float)(Screen.height / 3), (float)(Screen.width), (float)(Screen.height / 10)), this.selectline);
+			GUI.DrawTexture(new Rect(Screen.width / 1000, Screen.height / 3, Screen.width, Screen.height / 10), this.selectline);
 	}
 	
-	public new virtual void Main () {}
+	public virtual void Main () {}
 }

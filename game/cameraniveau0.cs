@@ -1,14 +1,12 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 [Serializable]
 public class cameraniveau0 : MonoBehaviour
 {
 	public GameObject cartable;
-	public System.String levelToLoad;
+	public string levelToLoad;
 	public Transform target;
 	public Transform keli;
 	[NonSerialized]
@@ -32,20 +30,20 @@ public class cameraniveau0 : MonoBehaviour
 	/// reset here before the 9-second wait. After the wait, the object named "Reouven" is moved to
 	/// the object tagged startpoint3 and sound[0] plays.
 	/// </summary>
-	public new virtual IEnumerator Start ()
+	public virtual IEnumerator Start ()
 	{
 		varmaison.maison = true;
 		cameraniveau0.Restartjoystick = false;
-		Time.timeScale = (float)1;
+		Time.timeScale = 1;
 		collision.memscore = false;
 		Timer.LevelEndPending = false;
 		cameraniveau0.netilatyadaim = false;
 		cameraniveau0.reset = false;
 		cameraniveau0.reprisecontrole = false;
-		yield return new WaitForSeconds((float)9);
+		yield return new WaitForSeconds(9);
 		cameraniveau0.reprisecontrole = false;
-		GameObject Player  = GameObject.Find("Reouven") as GameObject;
-		Transform startpoint3  = (GameObject.FindWithTag("startpoint3").transform as Transform);
+		GameObject Player  = GameObject.Find("Reouven");
+		Transform startpoint3  = GameObject.FindWithTag("startpoint3").transform;
 		Player.transform.position = startpoint3.position;
 		audio.PlayOneShot(this.sound[0]);
 		yield break;
@@ -55,9 +53,8 @@ public class cameraniveau0 : MonoBehaviour
 	/// Declared as IEnumerator so Unity runs it as a coroutine, which lets the end zone wait 5
 	/// seconds before loading.
 	/// </summary>
-	public new virtual IEnumerator OnTriggerEnter (Collider other)
+	public virtual IEnumerator OnTriggerEnter (Collider other)
 	{
-		bool a = true;
 		// Exactly one CameraNActive flag is left true per zone. varmaison.Update tests
 		// Camera4 first, then 0, 1, 2, 3.
 		if (other.gameObject.name == "ouvre-armoire")
@@ -120,27 +117,27 @@ public class cameraniveau0 : MonoBehaviour
     {
       if (Perso.choixcharacter > 0)
       {
-        Transform cartablesimhoo  = (GameObject.FindWithTag("cartable").transform as Transform);
-      	if ((cartablesimhoo.renderer.enabled == a))
+        Transform cartablesimhoo  = GameObject.FindWithTag("cartable").transform;
+      	if (cartablesimhoo.renderer.enabled)
 		{
 			varmaison.maison = false;
 			varmaison.Camera0Active = true;
 			cameraniveau0.Restartjoystick = true;
 			// maison, Camera0Active and Restartjoystick are set before the wait, so they hold
 			// during the 5 seconds before loading.
-			yield return new WaitForSeconds((float)5);
+			yield return new WaitForSeconds(5);
 			Application.LoadLevel(levelToLoad);
 		}
       	else
 			buttonouvre.finactive = true;
       }
       else
-	      if ((cartable.renderer.enabled == a))
+	      if (cartable.renderer.enabled)
 		  {
 				varmaison.maison = false;
 				varmaison.Camera0Active = true;
 				cameraniveau0.Restartjoystick = true;
-				yield return new WaitForSeconds((float)5);
+				yield return new WaitForSeconds(5);
 				Application.LoadLevel(levelToLoad);
 		  }
 	      else
@@ -177,7 +174,7 @@ public class cameraniveau0 : MonoBehaviour
 	/// Clears what OnTriggerEnter raised. Camera flags are not touched, so the last view stays
 	/// after leaving a zone.
 	/// </summary>
-	public new virtual void OnTriggerExit (Collider other)
+	public virtual void OnTriggerExit (Collider other)
 	{
 		if (other.gameObject.name == "ouvre-armoire")
 		{
@@ -221,5 +218,5 @@ public class cameraniveau0 : MonoBehaviour
 
 	}
 
-	public new virtual void Main () {}
+	public virtual void Main () {}
 }

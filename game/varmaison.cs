@@ -1,14 +1,12 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 [Serializable]
 public class varmaison : MonoBehaviour
 {
 
-	public System.String levelToLoad;
+	public string levelToLoad;
 	[NonSerialized]
 	public static bool maison;
 	[NonSerialized]
@@ -26,11 +24,11 @@ public class varmaison : MonoBehaviour
 	/// <summary>
 	/// Statics survive scene loads, so the default view and maison are forced again on each load.
 	/// </summary>
-	public new virtual IEnumerator Start ()
+	public virtual IEnumerator Start ()
 	{
 		varmaison.Camera0Active = true;
 		varmaison.maison = true;
-		yield return new WaitForSeconds((float)1);
+		yield return new WaitForSeconds(1);
 		audio.PlayOneShot(this.ronfle);
 		yield break;
 	}
@@ -39,41 +37,40 @@ public class varmaison : MonoBehaviour
 	/// Each frame snaps this transform to a fixed pose. The first true flag wins, in the
 	/// order 4, 0, 1, 2, 3. If none is true, the transform is left unchanged.
 	/// </summary>
-	public new virtual void Update ()
+	public virtual void Update ()
 	{
-		bool a = true;
 		if (Input.GetKeyDown(KeyCode.B))
 			Application.LoadLevel(levelToLoad);
-		if (varmaison.Camera4Active == a)
+		if (varmaison.Camera4Active)
 		{
-			transform.position = new Vector3((float)0.3040153, (float)21.8, (float)- 39.99478);
-			transform.eulerAngles = new Vector3((float)38.82933, (float)- 88.2431, (float)2.673004);
+			transform.position = new Vector3(0.3040153f, 21.8f, -39.99478f);
+			transform.eulerAngles = new Vector3(38.82933f, -88.2431f, 2.673004f);
 		}
 		else
-			if (varmaison.Camera0Active == a)
+			if (varmaison.Camera0Active)
 			{
-				transform.position = new Vector3((float)0.9568323, (float)22.17388, (float)- 39.20243);
-				transform.eulerAngles = new Vector3((float)51.07175, (float)- 87.82153, (float)3.266174);
+				transform.position = new Vector3(0.9568323f, 22.17388f, -39.20243f);
+				transform.eulerAngles = new Vector3(51.07175f, -87.82153f, 3.266174f);
 			}
 			else
-				if (varmaison.Camera1Active == a)
+				if (varmaison.Camera1Active)
 				{
-					transform.position = new Vector3((float)1.6, (float)21.87815, (float)- 39.37514);
-					transform.eulerAngles = new Vector3((float)71.1, (float)- 87.82153, (float)3.266174);
+					transform.position = new Vector3(1.6f, 21.87815f, -39.37514f);
+					transform.eulerAngles = new Vector3(71.1f, -87.82153f, 3.266174f);
 				}
 				else
-					if (varmaison.Camera2Active == a)
+					if (varmaison.Camera2Active)
 					{
-						transform.position = new Vector3((float)0.8, (float)22.1, (float)- 40.82);
-						transform.eulerAngles = new Vector3((float)51.40002, (float)- 87.82153, (float)3.26619);
+						transform.position = new Vector3(0.8f, 22.1f, -40.82f);
+						transform.eulerAngles = new Vector3(51.40002f, -87.82153f, 3.26619f);
 					}
 					else
-						if (varmaison.Camera3Active == a)
+						if (varmaison.Camera3Active)
 						{
-							transform.position = new Vector3((float)1.6, (float)22.3, (float)- 40.6);
-							transform.eulerAngles = new Vector3((float)76.00003, (float)- 87.82153, (float)3.26622);
+							transform.position = new Vector3(1.6f, 22.3f, -40.6f);
+							transform.eulerAngles = new Vector3(76.00003f, -87.82153f, 3.26622f);
 						}
 	}
 
-	public new virtual void Main () {}
+	public virtual void Main () {}
 }
