@@ -101,7 +101,6 @@ public class FontMenu : MonoBehaviour {
 	
 	public virtual void OnGUI (){
 		
-		bool eco = true;
 		int htobi = PlayerPrefs.GetInt("1HScore");
 		int hkobi = PlayerPrefs.GetInt("2HScore");
 		
@@ -205,9 +204,8 @@ public class FontMenu : MonoBehaviour {
 						audio.PlayOneShot(sound[1]);
 						StartCoroutine(fin()); 
 					}
-			// eco is always true, so this draws the full-screen texture[8] once fin has set scene,
-			// covering the menu during the fade.
-			if(scene==eco)
+			// Once fin has set scene, the full-screen texture[8] covers the menu during the fade.
+			if(scene)
 					GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),texture[8]);
 		}		
 	}

@@ -63,7 +63,6 @@ public class Perso : MonoBehaviour
 	private float slideLimit;
 
 	public IEnumerator Start() {
-		bool ele = true;
 	  	
 	  	// 0 keeps character[0], already in Reouven; 1 picks character[1]; any higher value picks
 	  	// character[2].
@@ -129,7 +128,7 @@ public class Perso : MonoBehaviour
 		assi.layer = -1;
 		dortreouven = false;
 		// Bedroom intro: sleeps 8 seconds, sits up, and sets assigui after 4 more.
-		if(varmaison.maison==ele)
+		if(varmaison.maison)
 	    {
 			
 	    	dortreouven = true;
@@ -165,7 +164,6 @@ public class Perso : MonoBehaviour
      	 
      	 public void FixedUpdate() {
      	 	
-     	 	bool lk = true;
   CharacterController controlleglisse = (CharacterController)GetComponent(typeof(CharacterController));
   RaycastHit hitInfo;
   hitInfo = new RaycastHit();
@@ -182,7 +180,7 @@ public class Perso : MonoBehaviour
 		cosAngle = Vector3.Dot(Vector3.up, hitInfo.normal);
 		
 
-		if(glisse == lk)
+		if(glisse)
 		{
 		print(cosAngle);
 		
@@ -222,7 +220,7 @@ public class Perso : MonoBehaviour
 		cosSlideAngle = Mathf.Cos(angleForSlide * Mathf.Deg2Rad);
 		cosAngle = Vector3.Dot(Vector3.up, hitInfo.normal);
 		
-		if(glisse == lk && Vector3.Angle(hitInfo.normal, Vector3.up) > slideLimit)
+		if(glisse && Vector3.Angle(hitInfo.normal, Vector3.up) > slideLimit)
 		{
 		print(cosAngle);
 		
@@ -256,7 +254,7 @@ public class Perso : MonoBehaviour
 		
 			if(varmaison.maison == false)
 			{
-				if(pause ==lk || debut == lk)
+				if(pause || debut)
 				{
 				
 	  	 	Reouven.animation.CrossFade ("idle");
@@ -356,7 +354,7 @@ public class Perso : MonoBehaviour
 				
   				// saut is a static request from elsewhere and is consumed here; jumping only
   				// happens while grounded.
-  				if (Input.GetButton ("Jump") ||  saut == lk || Input.GetButtonDown("360_AButton") || Input.GetButton ("360_AButton") )
+  				if (Input.GetButton ("Jump") ||  saut || Input.GetButtonDown("360_AButton") || Input.GetButton ("360_AButton") )
 				{
 
 
@@ -369,7 +367,7 @@ public class Perso : MonoBehaviour
 				}
 				}
 				else
-				if(changeanim == lk)
+				if(changeanim)
 				{
 				Reouven.animation.CrossFade ("reouven_skete");
 				controlleglisse.radius = 0.45f;
@@ -393,7 +391,7 @@ public class Perso : MonoBehaviour
                 transform.Rotate(0, 0.5f *rotationangle * Time.deltaTime, 0);
                 moveDirection = transform.TransformDirection(new Vector3(0, 0, speed));
                 
-                if (Input.GetButton ("Jump") || saut == lk)
+                if (Input.GetButton ("Jump") || saut)
                 {
                 
 				moveDirection.y = jumpSpeed;
@@ -405,7 +403,7 @@ public class Perso : MonoBehaviour
                 
 				// Also fires on the pad button; when both blocks run, the skate crossfade is
 				// issued last.
-				if (Input.GetButton ("Jump") ||  saut == lk ||  Input.GetButton("360_AButton"))
+				if (Input.GetButton ("Jump") ||  saut ||  Input.GetButton("360_AButton"))
 				{
 
 
@@ -445,15 +443,14 @@ public class Perso : MonoBehaviour
   	 
   	 
   	 public IEnumerator reprise () {
-  	 	bool ele = true;
   	 	
-  	 	if(cameraniveau0.reprisecontrole == ele && !acte && debut == ele)
+  	 	if(cameraniveau0.reprisecontrole && !acte && debut)
   	 	{
   	 	yield return new WaitForSeconds(11);
   	 	debut = false;
   	 	}
   	 	
-  	 	if(bonnereponse == ele && !debut && varmaison.maison == ele)
+  	 	if(bonnereponse && !debut && varmaison.maison)
   	 	{
   	 	audio.PlayOneShot(sound [1]);
   	 	score.ajoutscore = true;
@@ -464,7 +461,6 @@ public class Perso : MonoBehaviour
   	 
   	 
   	 public IEnumerator maison () {
-  	 	bool ele = true;
   	 
   	 	Vector3 movement;
   	StartCoroutine(reprise());
@@ -477,7 +473,7 @@ public class Perso : MonoBehaviour
         // The yield here also delays this call's movement and gravity below by 11 seconds. Only
         // the first call to wake hands control back; the later ones stop, since the calls of the
         // steps after it move the player.
-        if(cameraniveau0.reprisecontrole == ele && !acte)
+        if(cameraniveau0.reprisecontrole && !acte)
   	 	{
 	  	yield return new WaitForSeconds(11);
 	  	if(acte) yield break;
@@ -485,19 +481,19 @@ public class Perso : MonoBehaviour
   	 	acte = true;
   	 	}
   	 	else
-  	 	if(varmaison.maison == ele && debut == ele && !dortreouven && !assireouven)
+  	 	if(varmaison.maison && debut && !dortreouven && !assireouven)
   	 	{
   	 	Reouven.animation.CrossFade ("idle");
   	 	// Makes the next call take the 11-second branch.
   	 	cameraniveau0.reprisecontrole = true;
   	 	}
   	 	
-  	 	if(debut == ele && dortreouven == ele && !assireouven)
+  	 	if(debut && dortreouven && !assireouven)
   	 	{
 	   		Reouven.animation.CrossFade ("dormir");
 	  	}
 	  	else
-	  	if(cameraniveau0.netilatyadaim == ele)
+	  	if(cameraniveau0.netilatyadaim)
 	  	{
 	  	
 	  	 
@@ -511,7 +507,7 @@ public class Perso : MonoBehaviour
 	  	 
 	  	 }
 	  	 	else
-	  	 	if(debut == ele && !dortreouven && assireouven == ele)
+	  	 	if(debut && !dortreouven && assireouven)
   	 	{
 	   		Reouven.animation.CrossFade ("reouven_assi");
 	  	 GameObject Player = GameObject.Find ("Reouven");

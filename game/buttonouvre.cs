@@ -108,19 +108,18 @@ public class buttonouvre : MonoBehaviour {
 	/// </summary>
 	public IEnumerator changecolor(){
 		
-		bool red=true;
 		yield return new WaitForSeconds (1f);
 		act=true;
 		// The fade rises by 0.1 until alpha reaches 1 and borneSup latches, then falls by 0.01 per
 		// run after a 4 s wait.
-		if(!(alpha>=1)&&!borneSup&&act==red)
+		if(!(alpha>=1)&&!borneSup&&act)
 		{
 			alpha+=0.1f;
 			if(!(alpha-1<0)){
 				borneSup=true;
 			}
 		}
-		else if(!(alpha <= 0)&&borneSup==red&&act==red)
+		else if(!(alpha <= 0)&&borneSup&&act)
 		{
 			yield return new WaitForSeconds (4f);
 			alpha-=0.01f;
@@ -135,8 +134,7 @@ public class buttonouvre : MonoBehaviour {
 	/// 0.
 	/// </summary>
 	public void essai(){
-		bool red=true;
-		if(activeassi==red)
+		if(activeassi)
 		{
 			if(Perso.choixcharacter>0)
 				keli.animation.CrossFade ("keli2");
@@ -149,17 +147,16 @@ public class buttonouvre : MonoBehaviour {
 	public void Update()
 	{
 
-		bool red=true;
 		essai();
 		// These coroutines start on every frame, so many copies run at once.
 		StartCoroutine(changecolor());
 		StartCoroutine(attentegui());
-		if(appatitionframe==red){	
+		if(appatitionframe){	
 			scale.appui =true;
 		}
 			
 
-		if(tsitsitact==red&&tsitsit==red)
+		if(tsitsitact&&tsitsit)
 		{
 			// The same confirm test guards every branch. Because of else-if, at most one
 			// interaction resolves per frame.
@@ -180,7 +177,7 @@ public class buttonouvre : MonoBehaviour {
 			}
 
 		}
-		else if(cameraniveau0.armoireouvre==red&&tsitsitact==false)
+		else if(cameraniveau0.armoireouvre&&tsitsitact==false)
 		{
 
 			if(!scale.appui||(Input.GetKeyDown(KeyCode.Return))||(Input.GetButtonDown("360_AButton")))
@@ -197,7 +194,7 @@ public class buttonouvre : MonoBehaviour {
 			}
 
 		}
-		else if(cameraniveau0.cartablecache==red)
+		else if(cameraniveau0.cartablecache)
 		{
 			if(!scale.appui||(Input.GetKeyDown(KeyCode.Return))||(Input.GetButtonDown("360_AButton")))
 			{
@@ -216,7 +213,7 @@ public class buttonouvre : MonoBehaviour {
 			}
 
 		}
-		else if(tsedaka==red)
+		else if(tsedaka)
 		{
 
 			if(!scale.appui||(Input.GetKeyDown(KeyCode.Return))||(Input.GetButtonDown("360_AButton")))
@@ -233,7 +230,7 @@ public class buttonouvre : MonoBehaviour {
 
 		}
 
-		else if(livre==red)
+		else if(livre)
 		{
 			if(!scale.appui||(Input.GetKeyDown(KeyCode.Return))||(Input.GetButtonDown("360_AButton")))
 			{
@@ -246,7 +243,7 @@ public class buttonouvre : MonoBehaviour {
 			}
 			
 		}
-		else if(houmash==red){
+		else if(houmash){
 			if(!scale.appui||(Input.GetKeyDown(KeyCode.Return))||(Input.GetButtonDown("360_AButton")))
 			{
 				audio.PlayOneShot(soundmaison[0]);
@@ -271,10 +268,9 @@ public class buttonouvre : MonoBehaviour {
 
     public void OnGUI()
     {
-		bool hash=true;
 
 		// The branches are mutually exclusive, so only the first matching hint is drawn.
-		if(tsitsitact==hash&&tsitsit==hash)
+		if(tsitsitact&&tsitsit)
 		{
 			cameraniveau0.armoireouvre=false;
 			GUI.DrawTexture(new Rect(Screen.width/5,Screen.height/30, Screen.width/2, Screen.height/2),texture[3]);
@@ -285,40 +281,40 @@ public class buttonouvre : MonoBehaviour {
 			GUI.color= new Color(alpha2,alpha2,alpha2,1);
 			GUI.DrawTexture(new Rect(0,0, Screen.width, Screen.height),texture[7]);
 		}
-		else if(cameraniveau0.armoireouvre==hash && tsitsitact==false)
+		else if(cameraniveau0.armoireouvre && tsitsitact==false)
 		{
 			GUI.DrawTexture(new Rect(Screen.width/5,Screen.height/30, Screen.width/2, Screen.height/2),texture[1]);
 		}
-        else if(cameraniveau0.cartablecache==hash)
+        else if(cameraniveau0.cartablecache)
 		{
 
 			GUI.DrawTexture(new Rect(Screen.width/5,Screen.height/30, Screen.width/2, Screen.height/2),texture[5]);
 		}
-		else if(CameraRelativeControl.assigui==hash||Perso.assigui==hash)
+		else if(CameraRelativeControl.assigui||Perso.assigui)
 		{
 			StartCoroutine(modeani2());
 		}
-		else if(bouge==hash && debutchambre==hash)
+		else if(bouge && debutchambre)
 		{
 			GUI.DrawTexture(new Rect(Screen.width/5,Screen.height/30, Screen.width/2, Screen.height/2),texture[6]);
 		}
-        else if(tsedaka==hash)
+        else if(tsedaka)
         {
 
 			GUI.DrawTexture(new Rect(Screen.width/5,Screen.height/30, Screen.width/2, Screen.height/2),texture[3]);
 			GUI.Label(new Rect(Screen.width/5, Screen.height - (Screen.height/1.010f), Screen.width/2, Screen.height/2),text[1],mystyle);
         }
-		else if(livre==hash)
+		else if(livre)
 		{
 			GUI.DrawTexture(new Rect(Screen.width/5,Screen.height/15, Screen.width/2, Screen.height/2),texture[3]);
 			GUI.Label(new Rect(Screen.width/5, Screen.height/30, Screen.width/2, Screen.height/2),text[0],mystyle);
 		}
-		else if(houmash==hash) 
+		else if(houmash) 
 		{
 			GUI.DrawTexture(new Rect(Screen.width/5,Screen.height/15, Screen.width/2, Screen.height/2),texture[3]);
 			GUI.Label(new Rect(Screen.width/5, Screen.height/30, Screen.width/2, Screen.height/2),text[4],mystyle);
 		}	
-		else if(finactive==hash)
+		else if(finactive)
 		{
 			GUI.DrawTexture(new Rect(Screen.width/5,Screen.height/30, Screen.width/2, Screen.height/2),texture[3]);
 			GUI.Label(new Rect(Screen.width/5, Screen.height - (Screen.height/0.99f), Screen.width/2, Screen.height/2),text[3],mystyle);
@@ -333,8 +329,7 @@ public class buttonouvre : MonoBehaviour {
 	/// first yield, so the drawing happens once per call, every frame.
 	/// </summary>
 	public IEnumerator modeani2(){
-		bool red=true;
-		if(modeani==red){
+		if(modeani){
 			GUI.DrawTexture(new Rect(Screen.width/5,Screen.height/30, Screen.width/2, Screen.height/2),texture[3]);
 			GUI.Label(new Rect(Screen.width/5, Screen.height - (Screen.height/0.99f), Screen.width/2, Screen.height/2),text[5],mystyle);
 			yield return new WaitForSeconds (2f);

@@ -122,8 +122,6 @@ public class collision : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator OnTriggerEnter( Collider other )
 	{
-		// Reference value for comparing static bools written elsewhere.
-		bool a = true;
 		if( other.gameObject.name == "fleche_direction_stade" )
 		{
 			reponses.destinationstade = false;
@@ -134,7 +132,7 @@ public class collision : MonoBehaviour
 		// CameraRelativeControl.AnimSmatphone); on foot they do nothing.
 		if( other.gameObject.tag == "tremplingrandsaut" )
 		{
-			if( Perso.changeanim == a || CameraRelativeControl.AnimSmatphone == a )
+			if( Perso.changeanim || CameraRelativeControl.AnimSmatphone )
 			{
 				// Big ramp: gravity 16 and jump speed 9, against 19 and 8 on a normal ramp, so the
 				// arc is higher and lasts longer.
@@ -151,7 +149,7 @@ public class collision : MonoBehaviour
 		{
 			if( other.gameObject.tag == "tremplin" )
 			{
-				if( Perso.changeanim == a || CameraRelativeControl.AnimSmatphone == a )
+				if( Perso.changeanim || CameraRelativeControl.AnimSmatphone )
 				{
 					Perso.gravity = 19;
 					Perso.jumpSpeed = 8;

@@ -31,8 +31,7 @@ public class distancequestion : MonoBehaviour
 	{
 		// Whoever sets suprtableau moves the pickup one slot; PosQuestion needs more than
 		// QuestionIndex entries or indexing throws.
-		bool a = true;
-		if( suprtableau == a )
+		if( suprtableau )
 		{
 			QuestionIndex++;
 			transform.position = PosQuestion[QuestionIndex];

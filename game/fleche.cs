@@ -34,13 +34,12 @@ public class fleche : MonoBehaviour
 	
 	public virtual void FixedUpdate(  )
 	{
-		bool a = true;
 		// Aims at last step's target, since TargetIndex is updated below; the change shows one
 		// physics step later.
 		transform.LookAt( target[TargetIndex] );
 		// Order matters: when several destination flags are true the first one here wins, so
 		// destinationstade beats destination7 and later.
-		if( ((false == courbe.activebus) && (reponses.destination0 == a)) )
+		if( !courbe.activebus && reponses.destination0 )
 		{
 			TargetIndex = 0;
 			csScript.val = 0;
@@ -49,7 +48,7 @@ public class fleche : MonoBehaviour
 		}
 		else
 		{
-			if( reponses.destination1 == a )
+			if( reponses.destination1 )
 			{
 				TargetIndex = 1;
 				csScript.val = 0.08f;
@@ -58,7 +57,7 @@ public class fleche : MonoBehaviour
 			}
 			else
 			{
-				if( reponses.destination2 == a )
+				if( reponses.destination2 )
 				{
 					TargetIndex = 2;
 					csScript.val = 0.16f;
@@ -67,7 +66,7 @@ public class fleche : MonoBehaviour
 				}
 				else
 				{
-					if( reponses.destination3 == a )
+					if( reponses.destination3 )
 					{
 						TargetIndex = 3;
 						csScript.val = 0.24f;
@@ -76,7 +75,7 @@ public class fleche : MonoBehaviour
 					}
 					else
 					{
-						if( reponses.destination4 == a )
+						if( reponses.destination4 )
 						{
 							TargetIndex = 4;
 							csScript.val = 0.32f;
@@ -85,7 +84,7 @@ public class fleche : MonoBehaviour
 						}
 						else
 						{
-							if( reponses.destination5 == a )
+							if( reponses.destination5 )
 							{
 								TargetIndex = 5;
 								csScript.val = 0.4f;
@@ -94,7 +93,7 @@ public class fleche : MonoBehaviour
 							}
 							else
 							{
-								if( reponses.destination6 == a )
+								if( reponses.destination6 )
 								{
 									TargetIndex = 6;
 									pourcentage = 56;
@@ -106,7 +105,7 @@ public class fleche : MonoBehaviour
 									// The stadium falls between destination5 (40) and destination6
 									// (56) in percent and uses target slot 10, so target needs at
 									// least 13 entries.
-									if( reponses.destinationstade == a )
+									if( reponses.destinationstade )
 									{
 										TargetIndex = 10;
 										pourcentage = 48;
@@ -115,7 +114,7 @@ public class fleche : MonoBehaviour
 									}
 									else
 									{
-										if( reponses.destination7 == a )
+										if( reponses.destination7 )
 										{
 											TargetIndex = 7;
 											pourcentage = 64;
@@ -124,7 +123,7 @@ public class fleche : MonoBehaviour
 										}
 										else
 										{
-											if( reponses.destination8 == a )
+											if( reponses.destination8 )
 											{
 												TargetIndex = 8;
 												pourcentage = 72;
@@ -133,7 +132,7 @@ public class fleche : MonoBehaviour
 											}
 											else
 											{
-												if( reponses.destination9 == a )
+												if( reponses.destination9 )
 												{
 													TargetIndex = 9;
 													pourcentage = 80;
@@ -142,7 +141,7 @@ public class fleche : MonoBehaviour
 												}
 												else
 												{
-													if( reponses.destination10 == a )
+													if( reponses.destination10 )
 													{
 														// Targets 10 and 11 shift: destination10 uses slot
 														// 11 and destination11 uses slot 12.
@@ -153,7 +152,7 @@ public class fleche : MonoBehaviour
 													}
 													else
 													{
-														if( reponses.destination11 == a )
+														if( reponses.destination11 )
 														{
 															TargetIndex = 12;
 															pourcentage = 96;

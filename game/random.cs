@@ -220,13 +220,12 @@ public class random : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		bool @true = true;
-		if ((indicationbool2 == @true))
+		if (indicationbool2)
 		{
 			// The hint picture for indicationbool2 is drawn whether or not a question is open.
 			GUI.DrawTexture(new Rect(Screen.width / 2.8f, (float)(Screen.height / 30), (float)Screen.width / 2.3f, (float)Screen.height / 2.3f), indication[0]);
 		}
-		if ((collision.questionrandom == @true))
+		if (collision.questionrandom)
 		{
 			// x = width/1.05 − width is a small negative offset (about −46 at 960 wide), and the
 			// 1.1× size makes the background overhang every edge.
@@ -234,7 +233,7 @@ public class random : MonoBehaviour
 			// Answers can be chosen only while choixreponse holds. Clearing it on the first choice
 			// ignores a held key or gamepad button on later frames, because GetButton and GetKey
 			// report every frame while held.
-			if ((collision.choixreponse == @true))
+			if (collision.choixreponse)
 			{
 				// Each answer accepts a click, a gamepad button or a key: Y→1, B→2, A→3. valueR
 				// records which one was chosen.
@@ -427,7 +426,7 @@ public class random : MonoBehaviour
 			}
 			// The hint text appears only after the scroll has been used, from the list for the
 			// current language.
-			if ((collision.activeparche == @true))
+			if (collision.activeparche)
 			{
 				if (MainMenu.newlangue == 0)
 				{
@@ -471,7 +470,7 @@ public class random : MonoBehaviour
 					parchemin_animation.moinparchemin = true;
 				}
 			}
-			if (collision.questionrandom == @true)
+			if (collision.questionrandom)
 			{
 				Vector3 mp = Input.mousePosition;
 				// The mouse y runs from the bottom and GUI y from the top, so it is flipped. For

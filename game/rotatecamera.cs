@@ -29,7 +29,6 @@ public class rotatecamera : MonoBehaviour {
 	/// decides priority when several activecamera flags are set at once.
 	/// </summary>
 	public void  FixedUpdate (){
-		bool test = true;
 		// The angle from the previous step is applied before yRotation changes, so the transform
 		// shows each new value one step late.
 		transform.eulerAngles = new Vector3 (0, yRotation, 0);
@@ -37,7 +36,7 @@ public class rotatecamera : MonoBehaviour {
 		// Each preset turns toward a target yaw at 100 degrees per second and stops once the yaw
 		// crosses the target. With a 0.02 s step the yaw moves 2 degrees per step, so it can
 		// overshoot the target by up to one step.
-		if (activecamera0 == test && yRotation <= 0 && tournedroite == test) {
+		if (activecamera0 && yRotation <= 0 && tournedroite) {
 			yRotation += 100 * Time.deltaTime ;
 			tournebus = false;
 			// Turning right clears tournegauche, so this preset cannot swing back left until the
@@ -60,7 +59,7 @@ public class rotatecamera : MonoBehaviour {
 		} else {
 			// The 0/1 gap between this test and the previous one leaves a dead band where neither
 			// branch fires and the turn ends.
-			if (activecamera0 == test && yRotation >= 1 && tournegauche == test) {
+			if (activecamera0 && yRotation >= 1 && tournegauche) {
 				yRotation -= 100 * Time.deltaTime ;
 				tournebus = false;
 				tournedroite = false;
@@ -81,7 +80,7 @@ public class rotatecamera : MonoBehaviour {
 				
 			} else {
 				// The target for activecamera1 is about 124 to 125 degrees of yaw.
-				if (activecamera1 == test && yRotation <= 124 && tournedroite == test) {
+				if (activecamera1 && yRotation <= 124 && tournedroite) {
 					yRotation += 100 * Time.deltaTime ;
 					tournebus = false;
 					tournegauche = false;
@@ -100,7 +99,7 @@ public class rotatecamera : MonoBehaviour {
 					activecamerastade1 = false;
 
 				} else {
-					if (activecamera1 == test && yRotation >= 125 && tournegauche == test) {
+					if (activecamera1 && yRotation >= 125 && tournegauche) {
 						yRotation -= 100 * Time.deltaTime ;
 						tournebus = false;
 						tournedroite = false;
@@ -120,7 +119,7 @@ public class rotatecamera : MonoBehaviour {
 
 					} else {
 						// The target for activecamera15 is about 189 to 190 degrees.
-						if (activecamera15 == test && yRotation <= 189 && tournedroite == test) {
+						if (activecamera15 && yRotation <= 189 && tournedroite) {
 							yRotation += 100 * Time.deltaTime ;
 							tournebus = false;
 							tournegauche = false;
@@ -139,7 +138,7 @@ public class rotatecamera : MonoBehaviour {
 							activecamerastade1 = false;
 
 				} else {
-						if (activecamera15 == test && yRotation >= 190 && tournegauche == test) {
+						if (activecamera15 && yRotation >= 190 && tournegauche) {
 							yRotation -= 100 * Time.deltaTime ;
 							tournebus = false;
 							tournedroite = false;
@@ -159,7 +158,7 @@ public class rotatecamera : MonoBehaviour {
 
 						} else {
 							// The target for activecamera2 is about 79 to 80 degrees.
-							if (activecamera2 == test && yRotation <= 79 && tournedroite == test) {
+							if (activecamera2 && yRotation <= 79 && tournedroite) {
 								yRotation += 100 * Time.deltaTime ;
 								tournebus = false;
 								tournegauche = false;
@@ -178,7 +177,7 @@ public class rotatecamera : MonoBehaviour {
 								activecamerastade1 = false;
 
 				} else {
-								if (activecamera2 == test && yRotation >= 80 && tournegauche == test) {
+								if (activecamera2 && yRotation >= 80 && tournegauche) {
 									yRotation -= 100 * Time.deltaTime ;
 									tournebus = false;
 									tournedroite = false;
@@ -198,7 +197,7 @@ public class rotatecamera : MonoBehaviour {
 
 								} else {
 									// activecamera3 uses the same 0/1 target as activecamera0.
-									if (activecamera3 == test && yRotation <= 0 && tournedroite == test) {
+									if (activecamera3 && yRotation <= 0 && tournedroite) {
 										yRotation += 100 * Time.deltaTime ;
 										tournebus = false;
 										tournegauche = false;
@@ -217,7 +216,7 @@ public class rotatecamera : MonoBehaviour {
 										activecamerastade1 = false;
 
 				} else {
-										if (activecamera3 == test && yRotation >= 1 && tournegauche == test) {
+										if (activecamera3 && yRotation >= 1 && tournegauche) {
 											yRotation -= 100 * Time.deltaTime ;
 											tournebus = false;
 											tournedroite = false;
@@ -238,7 +237,7 @@ public class rotatecamera : MonoBehaviour {
 										} else {
 											// The target for activecamera36 is about 180 to 181
 											// degrees.
-											if (activecamera36 == test && yRotation <= 180 && tournedroite == test) {
+											if (activecamera36 && yRotation <= 180 && tournedroite) {
 												yRotation += 100 * Time.deltaTime ;
 												tournebus = false;
 												tournegauche = false;
@@ -257,7 +256,7 @@ public class rotatecamera : MonoBehaviour {
 												activecamerastade1 = false;
 
 				} else {
-											if (activecamera36 == test && yRotation >= 181 && tournegauche == test) {
+											if (activecamera36 && yRotation >= 181 && tournegauche) {
 												yRotation -= 100 * Time.deltaTime ;
 												tournebus = false;
 												tournedroite = false;
@@ -280,7 +279,7 @@ public class rotatecamera : MonoBehaviour {
 												// -50 degrees per second and takes yRotation from
 												// it, so the next step's eulerAngles assignment
 												// keeps the turn.
-												if (activecamera37 == test && cameratourne <= 2 && tournedroite == test) {
+												if (activecamera37 && cameratourne <= 2 && tournedroite) {
 													// cameratourne starts at 100 and only ever decreases
 													// by 0.5 per second, so this branch fires only after
 													// a long countdown.
@@ -307,7 +306,7 @@ public class rotatecamera : MonoBehaviour {
 													// At the start value of 100 this test is true, so
 													// the -50 degrees per second spin continues while
 													// cameratourne drops.
-													if (activecamera37 == test && cameratourne >= 3 && tournegauche == test) {
+													if (activecamera37 && cameratourne >= 3 && tournegauche) {
 														cameratourne -= 0.5f * Time.deltaTime ;
 														transform.Rotate(new Vector3(0, -50, 0) * Time.deltaTime);
 														yRotation = transform.eulerAngles.y;
@@ -330,7 +329,7 @@ public class rotatecamera : MonoBehaviour {
 													} else {
 														// The targets for activecamera4 are negative yaws
 														// around -60/-59.
-														if (activecamera4 == test && yRotation <= -60 && tournedroite == test) {
+														if (activecamera4 && yRotation <= -60 && tournedroite) {
 															yRotation += 100 * Time.deltaTime ;
 															tournebus = false;
 															tournegauche = false;
@@ -349,7 +348,7 @@ public class rotatecamera : MonoBehaviour {
 															activecamerastade1 = false;
 															
 				} else {
-															if (activecamera4 == test && yRotation >= -59 && tournegauche == test) {
+															if (activecamera4 && yRotation >= -59 && tournegauche) {
 																yRotation -= 100 * Time.deltaTime ;
 																tournebus = false;
 																tournedroite = false;
@@ -369,7 +368,7 @@ public class rotatecamera : MonoBehaviour {
 																
 				} else {
 																// The target for activecamera5 is about -115/-114.
-																if (activecamera5 == test && yRotation <= -115 && tournedroite == test) {
+																if (activecamera5 && yRotation <= -115 && tournedroite) {
 																	yRotation += 100 * Time.deltaTime ;
 																	tournebus = false;
 																	tournegauche = false;
@@ -388,7 +387,7 @@ public class rotatecamera : MonoBehaviour {
 																	activecamerastade1 = false;
 																	
 				} else {
-																	if (activecamera5 == test && yRotation >= -114 && tournegauche == test) {
+																	if (activecamera5 && yRotation >= -114 && tournegauche) {
 																		yRotation -= 100 * Time.deltaTime ;
 																		tournebus = false;
 																		tournedroite = false;
@@ -410,7 +409,7 @@ public class rotatecamera : MonoBehaviour {
 																		// activecamera6 has no direction check. It spins
 																		// until cameratourne drops past -0.7, which from 100
 																		// takes roughly 201 seconds.
-																		if (activecamera6 == test && cameratourne > -0.7f) {
+																		if (activecamera6 && cameratourne > -0.7f) {
 																			cameratourne -= 0.5f * Time.deltaTime ;
 																			transform.Rotate(new Vector3(0, -50, 0) * Time.deltaTime);
 																			yRotation = transform.eulerAngles.y;
@@ -432,7 +431,7 @@ public class rotatecamera : MonoBehaviour {
 				} else {
 																			// The target for activecamera7 is about 69 to 70
 																			// degrees.
-																			if (activecamera7 == test && yRotation <= 69 && tournedroite == test) {
+																			if (activecamera7 && yRotation <= 69 && tournedroite) {
 																				yRotation += 100 * Time.deltaTime ;
 																				tournebus = false;
 																				tournegauche = false;
@@ -451,7 +450,7 @@ public class rotatecamera : MonoBehaviour {
 																				activecamerastade1 = false;
 																				
 				} else {
-																				if (activecamera7 == test && yRotation >= 70 && tournegauche == test) {
+																				if (activecamera7 && yRotation >= 70 && tournegauche) {
 																					yRotation -= 100 * Time.deltaTime ;
 																					tournebus = false;
 																					tournedroite = false;
@@ -472,7 +471,7 @@ public class rotatecamera : MonoBehaviour {
 				} else {
 																					// activecamera8 uses the same 0/1 target as
 																					// activecamera0.
-																					if (activecamera8 == test && yRotation <= 0 && tournedroite == test) {
+																					if (activecamera8 && yRotation <= 0 && tournedroite) {
 																						yRotation += 100 * Time.deltaTime ;
 																						tournebus = false;
 																						tournegauche = false;
@@ -493,7 +492,7 @@ public class rotatecamera : MonoBehaviour {
 				} else {
 																						// This branch does not clear activecamera0, so that
 																						// flag can stay set alongside activecamera8.
-																						if (activecamera8 == test && yRotation >= 1 && tournegauche == test) {
+																						if (activecamera8 && yRotation >= 1 && tournegauche) {
 																							yRotation -= 100 * Time.deltaTime ;
 																							tournebus = false;
 																							tournedroite = false;
@@ -515,7 +514,7 @@ public class rotatecamera : MonoBehaviour {
 																							// to 1 or below. That value is shared with
 																							// activecamera6 and activecamera37 and is never
 																							// restored, so each later spin is shorter.
-																							if (activecamerastade1 == test && cameratourne > 1) {
+																							if (activecamerastade1 && cameratourne > 1) {
 																								cameratourne -= 0.5f * Time.deltaTime ;
 																								transform.Rotate(new Vector3(0, -50, 0) * Time.deltaTime);
 																								yRotation = transform.eulerAngles.y;

@@ -47,7 +47,6 @@ public class score : MonoBehaviour{
 
 
     public virtual void Start () {
-        bool trueboolean = true;
         UIText showcards= new UIText("showcard", "showcard.png");
         showcards.alignMode = UITextAlignMode.Center;
         if(Screen.width >= 640 && Screen.width <= 720){
@@ -61,7 +60,7 @@ public class score : MonoBehaviour{
         }
         // newScore is static, so it carries over between scenes unless varmaison.maison resets it
         // here.
-        if (varmaison.maison == trueboolean) {
+        if (varmaison.maison) {
             newScore=0;
         }
         ajoutscore = false;
@@ -90,40 +89,39 @@ public class score : MonoBehaviour{
     /// are set, the 500 waits one step.
     /// </summary>
     public virtual void FixedUpdate () {
-        bool trueboolean = true;
         text1.text = newScore.ToString();
 
         newTime  = Timer.temporimanente;
-        if (additionalscore == trueboolean) {
+        if (additionalscore) {
             newScore = newScore + 10;
             // At the default fixed step of 0.02 s, 10 * 0.02 = 0.2 and the cast truncates, so a
             // value of 30 drops to 29.
-            if (timerfin.temporimanente > 0 && collision.memscore == trueboolean) {
+            if (timerfin.temporimanente > 0 && collision.memscore) {
                 timerfin.temporimanente = (int)(timerfin.temporimanente - 10 * Time.deltaTime);
             }
             additionalscore = false;
         }
-        else if (additionalparchemin == trueboolean) {
+        else if (additionalparchemin) {
             newScore = newScore + 500;
             // 5 - 0.02 truncates to 4, so each pass lowers a positive whole value by one.
-            if (parchemin_animation.parchemin > 0 && collision.memscore == trueboolean) {
+            if (parchemin_animation.parchemin > 0 && collision.memscore) {
                 parchemin_animation.parchemin = (int)(parchemin_animation.parchemin - Time.deltaTime);
             }
             additionalparchemin = false;
         }
-        if (additionalfivebook == trueboolean) {
+        if (additionalfivebook) {
             newScore = newScore + 750;
             additionalfivebook = false;
         }
-        if (additionalsimhoo == trueboolean) {
+        if (additionalsimhoo) {
             newScore = newScore + 50;
             additionalsimhoo = false;
         }
-        if (ajoutscore == trueboolean) {
+        if (ajoutscore) {
             newScore = newScore + livre;
             ajoutscore = false;
         }
-        if (collision.memscore == trueboolean) {
+        if (collision.memscore) {
             // Score3 to Score5 read this key in Start as the last game's score.
             PlayerPrefs.SetInt("0HScore", newScore);
             PlayerPrefs.SetString("0HScoreName", newName);
@@ -131,8 +129,7 @@ public class score : MonoBehaviour{
     }
 
     public virtual void OnGUI() {
-        bool trueboolean = true;
-        if (collision.memscore == trueboolean) {
+        if (collision.memscore) {
             guiText.text = newScore.ToString();
             if(Screen.width>800){
                 GUI.Label(new Rect(Screen.width/1.8f,Screen.height/1.13f,Screen.width/2,Screen.height/3),guiText.text,mystyle);

@@ -22,7 +22,6 @@ public class timer_skate : MonoBehaviour {
 	}
 	
 	public void  FixedUpdate ()  {
-		bool test = true ;
  		// The display parts come from the previous step's value, before it is recomputed below.
  		minut = tempoRimanente / 60;
 		second = tempoRimanente % 60;	
@@ -31,7 +30,7 @@ public class timer_skate : MonoBehaviour {
 		// 0.5 gives 1.
 		tempoRimanente = (int)(start - Time.time);
 		
-			if (ResetRequested == test){
+			if (ResetRequested){
 			    
 				// A reset adds 2.3 seconds but truncates the result, so start 2 becomes 4.
 				start = (int)(start + horloge);				

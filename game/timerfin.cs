@@ -18,10 +18,9 @@ else style.font = iphone4;
 	finact = false;
 	}
 public void  Update (){
-		bool test = true ;
 		// The displayed time is copied from Timer only once, on the first frame memscore is set.
 		// Later changes to Timer are ignored.
-		if (collision.memscore == test) {
+		if (collision.memscore) {
 		
 		if (finact == false){
 		temporimanente = Timer.temporimanente;
@@ -37,8 +36,7 @@ public void  Update (){
 }
 
 public void  OnGUI (){
-bool test = true ;
-if (collision.memscore == test)
+if (collision.memscore)
 		if (Screen.width > 800)
 				 GUI.Label(new Rect(Screen.width / 1.86f , Screen.height /1.79f, Screen.width / 2, Screen.height / 3), guiText.text, style);
 		else

@@ -39,9 +39,8 @@ public void  Start (){
 }
 	
  public void  OnGUI (){
- bool test = true ;
 
- if (collision.parche == test)
+ if (collision.parche)
  	{
 	GUI.DrawTexture (new Rect(positionX, 0, Screen.width / 1.5f, Screen.height / 1.5f), texture);
 	
@@ -61,8 +60,7 @@ public void  Start (){
 	}
 
  public void  Update (){
- bool test = true ;
- if (collision.parche == test && CameraRelativeControl.pause == test)
+ if (collision.parche && CameraRelativeControl.pause)
 	{
 		// At a time scale of 0, deltaTime is 0, so the panel cannot slide in while paused.
 		if (positionX > 150) positionX = (int)(positionX - 1000 * Time.deltaTime);
