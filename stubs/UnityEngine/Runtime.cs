@@ -1,6 +1,6 @@
 // Stand-in for the UnityScript and Boo runtimes that scripts converted from UnityScript call
-// (NuGet serves neither): the dynamic array, string enumeration, operators on untyped values,
-// coercion and value equality of boxed numbers.
+// (NuGet serves neither): the dynamic array, operators on untyped values, coercion and value equality
+// of boxed numbers.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -42,18 +42,6 @@ namespace UnityScript.Lang
 
 		public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
 	}
-
-	public static class UnityRuntimeServices
-	{
-		/// <summary>A string enumerates its characters; anything else its items.</summary>
-		public static IEnumerator GetEnumerator(object value)
-		{
-			return value is string s ? s.GetEnumerator() : ((IEnumerable)value).GetEnumerator();
-		}
-
-		/// <summary>Writes a changed loop variable back; nothing to write for characters of a string.</summary>
-		public static void Update(IEnumerator enumerator, object value) { }
-	}
 }
 
 namespace Boo.Lang.Runtime
@@ -78,17 +66,12 @@ namespace Boo.Lang.Runtime
 
 		static string Text(object o) { return Convert.ToString(o, CultureInfo.InvariantCulture); }
 
-		public static string op_Addition(string lhs, string rhs) { return lhs + rhs; }
-		public static string op_Addition(string lhs, char rhs) { return lhs + rhs; }
-
 		public static object Coerce(object value, Type toType)
 		{
 			if (value == null || toType.IsInstanceOfType(value)) return value;
 			if (toType == typeof(string)) return Text(value);
 			return Convert.ChangeType(value, toType, CultureInfo.InvariantCulture);
 		}
-
-		public static char UnboxChar(object value) { return Convert.ToChar(value, CultureInfo.InvariantCulture); }
 
 		/// <summary>Boxed numbers are equal by value whatever their type; other values by Equals.</summary>
 		public static bool EqualityOperator(object lhs, object rhs)
