@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using Boo.Lang;
 
 public class Sound1 : MonoBehaviour {
 

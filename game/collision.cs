@@ -177,7 +177,7 @@ public class collision : MonoBehaviour
 			{
 				// Each pickup spawns its particle at "centreperso"; FixedUpdate then keeps the
 				// clone on that object.
-				Player = GameObject.Find( ("centreperso") );
+				Player = GameObject.Find( "centreperso" );
 				clone = (GameObject) UnityEngine.Object.Instantiate( particule, Player.transform.position, Player.transform.rotation );
 				Timer.addition = true;
 				if( other.gameObject != null )
@@ -207,7 +207,7 @@ public class collision : MonoBehaviour
 					if( other.gameObject.tag == "parchemin" )
 					{
 						parchemin_animation.ajoutparchemin = true;
-						Player = GameObject.Find( ("centreperso") );
+						Player = GameObject.Find( "centreperso" );
 						clone = (GameObject) UnityEngine.Object.Instantiate( particule, Player.transform.position, Player.transform.rotation );
 						apparticule = true;
 						audio.PlayOneShot( sound[2] );
@@ -235,7 +235,7 @@ public class collision : MonoBehaviour
 							audio.PlayOneShot( sound[2] );
 							other.enabled = false;
 							other.renderer.enabled = false;
-							yield return new WaitForSeconds( (tpsparticule + 1) );
+							yield return new WaitForSeconds( tpsparticule + 1 );
 							texttrophe.active = false;
 						}
 						else
@@ -260,7 +260,7 @@ public class collision : MonoBehaviour
 							{
 								if( other.gameObject.tag == "simhoobag" )
 								{
-									Player = GameObject.Find( ("centreperso") );
+									Player = GameObject.Find( "centreperso" );
 									clone = (GameObject) UnityEngine.Object.Instantiate( particule, Player.transform.position, Player.transform.rotation );
 									apparticule = true;
 									score.additionalsimhoo = true;
@@ -274,7 +274,7 @@ public class collision : MonoBehaviour
 								{
 									if( other.gameObject.tag == "livre" )
 									{
-										Player = GameObject.Find( ("centreperso") );
+										Player = GameObject.Find( "centreperso" );
 										clone = (GameObject) UnityEngine.Object.Instantiate( particule, Player.transform.position, Player.transform.rotation );
 										score.ajoutscore = true;
 										apparticule = true;
@@ -463,10 +463,10 @@ public class collision : MonoBehaviour
 	/// </summary>
 	public virtual void FixedUpdate(  )
 	{
-		GameObject a = GameObject.Find( ("centreperso") );
+		GameObject centreperso = GameObject.Find( "centreperso" );
 		if( clone != null )
 		{
-			clone.transform.position = a.transform.position;
+			clone.transform.position = centreperso.transform.position;
 		}
 	}
 }

@@ -15,12 +15,12 @@ public class fleche : MonoBehaviour
 	
 	public int pourcentage;
 	
-	private scrollbar csScript;
+	private scrollbar progressBar;
 		
 	public virtual void Awake(  )
 	{
-		// Lookup by name string, so a renamed scrollbar component leaves csScript null.
-		csScript = (scrollbar) GetComponent( "scrollbar" );
+		// Lookup by name string, so a renamed scrollbar component leaves progressBar null.
+		progressBar = (scrollbar) GetComponent( "scrollbar" );
 	}
 	
 	public virtual void Start(  )
@@ -42,54 +42,54 @@ public class fleche : MonoBehaviour
 		if( !courbe.activebus && reponses.destination0 )
 		{
 			TargetIndex = 0;
-			csScript.val = 0;
+			progressBar.val = 0;
 			pourcentage = 0;
-			scroll( ("pourcentage"), pourcentage );
+			scroll( "pourcentage", pourcentage );
 		}
 		else
 		{
 			if( reponses.destination1 )
 			{
 				TargetIndex = 1;
-				csScript.val = 0.08f;
+				progressBar.val = 0.08f;
 				pourcentage = 8;
-				scroll( ("pourcentage"), pourcentage );
+				scroll( "pourcentage", pourcentage );
 			}
 			else
 			{
 				if( reponses.destination2 )
 				{
 					TargetIndex = 2;
-					csScript.val = 0.16f;
+					progressBar.val = 0.16f;
 					pourcentage = 16;
-					scroll( ("pourcentage"), pourcentage );
+					scroll( "pourcentage", pourcentage );
 				}
 				else
 				{
 					if( reponses.destination3 )
 					{
 						TargetIndex = 3;
-						csScript.val = 0.24f;
+						progressBar.val = 0.24f;
 						pourcentage = 24;
-						scroll( ("pourcentage"), pourcentage );
+						scroll( "pourcentage", pourcentage );
 					}
 					else
 					{
 						if( reponses.destination4 )
 						{
 							TargetIndex = 4;
-							csScript.val = 0.32f;
+							progressBar.val = 0.32f;
 							pourcentage = 32;
-							scroll( ("pourcentage"), pourcentage );
+							scroll( "pourcentage", pourcentage );
 						}
 						else
 						{
 							if( reponses.destination5 )
 							{
 								TargetIndex = 5;
-								csScript.val = 0.4f;
+								progressBar.val = 0.4f;
 								pourcentage = 40;
-								scroll( ("pourcentage"), pourcentage );
+								scroll( "pourcentage", pourcentage );
 							}
 							else
 							{
@@ -97,8 +97,8 @@ public class fleche : MonoBehaviour
 								{
 									TargetIndex = 6;
 									pourcentage = 56;
-									scroll( ("pourcentage"), pourcentage );
-									csScript.val = 0.56f;
+									scroll( "pourcentage", pourcentage );
+									progressBar.val = 0.56f;
 								}
 								else
 								{
@@ -109,8 +109,8 @@ public class fleche : MonoBehaviour
 									{
 										TargetIndex = 10;
 										pourcentage = 48;
-										scroll( ("pourcentage"), pourcentage );
-										csScript.val = 0.48f;
+										scroll( "pourcentage", pourcentage );
+										progressBar.val = 0.48f;
 									}
 									else
 									{
@@ -118,8 +118,8 @@ public class fleche : MonoBehaviour
 										{
 											TargetIndex = 7;
 											pourcentage = 64;
-											scroll( ("pourcentage"), pourcentage );
-											csScript.val = 0.64f;
+											scroll( "pourcentage", pourcentage );
+											progressBar.val = 0.64f;
 										}
 										else
 										{
@@ -127,8 +127,8 @@ public class fleche : MonoBehaviour
 											{
 												TargetIndex = 8;
 												pourcentage = 72;
-												scroll( ("pourcentage"), pourcentage );
-												csScript.val = 0.72f;
+												scroll( "pourcentage", pourcentage );
+												progressBar.val = 0.72f;
 											}
 											else
 											{
@@ -136,8 +136,8 @@ public class fleche : MonoBehaviour
 												{
 													TargetIndex = 9;
 													pourcentage = 80;
-													scroll( ("pourcentage"), pourcentage );
-													csScript.val = 0.8f;
+													scroll( "pourcentage", pourcentage );
+													progressBar.val = 0.8f;
 												}
 												else
 												{
@@ -147,8 +147,8 @@ public class fleche : MonoBehaviour
 														// 11 and destination11 uses slot 12.
 														TargetIndex = 11;
 														pourcentage = 88;
-														scroll( ("pourcentage"), pourcentage );
-														csScript.val = 0.88f;
+														scroll( "pourcentage", pourcentage );
+														progressBar.val = 0.88f;
 													}
 													else
 													{
@@ -156,8 +156,8 @@ public class fleche : MonoBehaviour
 														{
 															TargetIndex = 12;
 															pourcentage = 96;
-															scroll( ("pourcentage"), pourcentage );
-															csScript.val = 0.96f;
+															scroll( "pourcentage", pourcentage );
+															progressBar.val = 0.96f;
 														}
 													}
 												}

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using System.Collections;
-using System.Runtime.CompilerServices;
 using System.Collections.Generic;
 [Serializable]
 public class random : MonoBehaviour
@@ -57,7 +56,7 @@ public class random : MonoBehaviour
 	public string[] parchemin;
 	public string[] Qanglais;
 	private List<string> Qhebreu;
-	private ReadFileLines csScript;
+	private ReadFileLines readFileLines;
 	public string[] Ianglais;
 	private List<string> Ihebreu;
 	public Texture cursorImage;
@@ -192,7 +191,7 @@ public class random : MonoBehaviour
 		if (MainMenu.newlangue == 1) {
 			mystyle.font = fontHebrew;
 			mystyle2.font = fontHebrew;
-			csScript = (ReadFileLines) this.gameObject.GetComponent("ReadFileLines");
+			readFileLines = (ReadFileLines) this.gameObject.GetComponent("ReadFileLines");
 			Qhebreu = ReadFileLines.Qhebreu;
 			Ihebreu = ReadFileLines.Ihebreu;
 			Screen.showCursor = false;
@@ -223,7 +222,7 @@ public class random : MonoBehaviour
 		if (indicationbool2)
 		{
 			// The hint picture for indicationbool2 is drawn whether or not a question is open.
-			GUI.DrawTexture(new Rect(Screen.width / 2.8f, (float)(Screen.height / 30), (float)Screen.width / 2.3f, (float)Screen.height / 2.3f), indication[0]);
+			GUI.DrawTexture(new Rect(Screen.width / 2.8f, Screen.height / 30, Screen.width / 2.3f, Screen.height / 2.3f), indication[0]);
 		}
 		if (collision.questionrandom)
 		{
@@ -237,21 +236,21 @@ public class random : MonoBehaviour
 			{
 				// Each answer accepts a click, a gamepad button or a key: Y→1, B→2, A→3. valueR
 				// records which one was chosen.
-				if ((GUI.Button(new Rect(Screen.width / WidthButton, Screen.height / HeightA, (float)Screen.width / ScaleButton, (float)Screen.height / ScaleButton), rep[0], style) || Input.GetButton("360_YButton") || Input.GetKey(KeyCode.Y)))
+				if (GUI.Button(new Rect(Screen.width / WidthButton, Screen.height / HeightA, Screen.width / ScaleButton, Screen.height / ScaleButton), rep[0], style) || Input.GetButton("360_YButton") || Input.GetKey(KeyCode.Y))
 				{
 					valueR = 1;
 					testchoix = true;
 					test = true;
 					collision.choixreponse = false;
 				}
-				if ((GUI.Button(new Rect(Screen.width / WidthButton, Screen.height / HeightB, (float)Screen.width / ScaleButton, (float)Screen.height / ScaleButton), rep[1], style) || Input.GetButton("360_BButton") || Input.GetKey(KeyCode.B)))
+				if (GUI.Button(new Rect(Screen.width / WidthButton, Screen.height / HeightB, Screen.width / ScaleButton, Screen.height / ScaleButton), rep[1], style) || Input.GetButton("360_BButton") || Input.GetKey(KeyCode.B))
 				{
 					valueR = 2;
 					testchoix = true;
 					test = true;
 					collision.choixreponse = false;
 				}
-				if ((GUI.Button(new Rect(Screen.width / WidthButton, Screen.height / HeightC, (float)Screen.width / ScaleButton, (float)Screen.height / ScaleButton), rep[2], style) || Input.GetButton("360_AButton") || Input.GetKey(KeyCode.A)))
+				if (GUI.Button(new Rect(Screen.width / WidthButton, Screen.height / HeightC, Screen.width / ScaleButton, Screen.height / ScaleButton), rep[2], style) || Input.GetButton("360_AButton") || Input.GetKey(KeyCode.A))
 				{
 					testchoix = true;
 					valueR = 3;
@@ -263,7 +262,7 @@ public class random : MonoBehaviour
 			// below 1024 wide, a third otherwise.
 			if (Screen.width < 1024)
 			{
-				if ((GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 1.2f, (float)(Screen.width / 5), (float)(Screen.height / 5)), rep[6], mystyle2) || Input.GetButton("Back") || Input.GetKey(KeyCode.Return)))
+				if (GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 1.2f, Screen.width / 5, Screen.height / 5), rep[6], mystyle2) || Input.GetButton("Back") || Input.GetKey(KeyCode.Return))
 				{
 					// Resuming play needs all of these together: unpausing Perso, restoring
 					// timeScale 1, and clearing both collision flags so the overlay stops drawing
@@ -276,7 +275,7 @@ public class random : MonoBehaviour
 					collision.questionrandom = false;
 				}
 			}
-			else if ((GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 1.2f, (float)(Screen.width / 3), (float)(Screen.height / 3)), rep[6], mystyle2) || Input.GetButton("Back") || Input.GetKey(KeyCode.Return)))
+			else if (GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 1.2f, Screen.width / 3, Screen.height / 3), rep[6], mystyle2) || Input.GetButton("Back") || Input.GetKey(KeyCode.Return))
 			{
 				valueR = 4;
 				Perso.pause = false;
@@ -290,15 +289,15 @@ public class random : MonoBehaviour
 			// is used only as a styled text box, and its click is ignored.
 			if (MainMenu.newlangue == 0)
 			{
-				if ((GUI.Button(new Rect((float)(Screen.width / 6), Screen.height / 4.5f, (float)Screen.width, (float)Screen.height), Qanglais[collision.random], mystyle))) {}
+				if (GUI.Button(new Rect(Screen.width / 6, Screen.height / 4.5f, Screen.width, Screen.height), Qanglais[collision.random], mystyle)) {}
 			}
 			else if (MainMenu.newlangue == 1)
 			{
-				if ((GUI.Button(new Rect((float)(Screen.width / 6), Screen.height / 4.5f, (float)Screen.width, (float)Screen.height), Qhebreu[collision.random], mystyle))) {}
+				if (GUI.Button(new Rect(Screen.width / 6, Screen.height / 4.5f, Screen.width, Screen.height), Qhebreu[collision.random], mystyle)) {}
 			}
 			else if (MainMenu.newlangue == 2)
 			{
-				if ((GUI.Button(new Rect((float)(Screen.width / 6), Screen.height / 4.5f, (float)Screen.width, (float)Screen.height), texture[collision.random], mystyle))) {}
+				if (GUI.Button(new Rect(Screen.width / 6, Screen.height / 4.5f, Screen.width, Screen.height), texture[collision.random], mystyle)) {}
 			}
 			// collision.random picks the category title through fixed ranges, mostly twelve
 			// questions each at first. The last range uses titrequestion[29], so the array needs
@@ -306,123 +305,123 @@ public class random : MonoBehaviour
 			// width/2.5, 2.8 or 2.9) instead of width/2.3.
 			if (collision.random <= 12)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[0], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[0], mystyle2)) {}
 			}
-			else if ((collision.random > 12 && collision.random <= 24))
+			else if (collision.random > 12 && collision.random <= 24)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[1], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[1], mystyle2)) {}
 			}
-			else if ((collision.random > 24 && collision.random <= 36))
+			else if (collision.random > 24 && collision.random <= 36)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[2], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[2], mystyle2)) {}
 			}
-			else if ((collision.random > 36 && collision.random <= 48))
+			else if (collision.random > 36 && collision.random <= 48)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[3], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[3], mystyle2)) {}
 			}
-			else if ((collision.random > 48 && collision.random <= 61))
+			else if (collision.random > 48 && collision.random <= 61)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[4], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[4], mystyle2)) {}
 			}
-			else if ((collision.random > 61 && collision.random <= 72))
+			else if (collision.random > 61 && collision.random <= 72)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[5], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[5], mystyle2)) {}
 			}
-			else if ((collision.random > 72 && collision.random <= 84))
+			else if (collision.random > 72 && collision.random <= 84)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[6], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[6], mystyle2)) {}
 			}
-			else if ((collision.random > 84 && collision.random <= 96))
+			else if (collision.random > 84 && collision.random <= 96)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[7], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[7], mystyle2)) {}
 			}
-			else if ((collision.random > 96 && collision.random <= 108))
+			else if (collision.random > 96 && collision.random <= 108)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[8], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[8], mystyle2)) {}
 			}
-			else if ((collision.random > 108 && collision.random <= 120))
+			else if (collision.random > 108 && collision.random <= 120)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[9], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[9], mystyle2)) {}
 			}
-			else if ((collision.random >= 121 && collision.random <= 145))
+			else if (collision.random >= 121 && collision.random <= 145)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.5f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[10], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[10], mystyle2)) {}
 			}
-			else if ((collision.random >= 146 && collision.random <= 170))
+			else if (collision.random >= 146 && collision.random <= 170)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[11], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[11], mystyle2)) {}
 			}
-			else if ((collision.random >= 171 && collision.random <= 180))
+			else if (collision.random >= 171 && collision.random <= 180)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.5f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[12], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[12], mystyle2)) {}
 			}
-			else if ((collision.random >= 186 && collision.random <= 195))
+			else if (collision.random >= 186 && collision.random <= 195)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[13], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[13], mystyle2)) {}
 			}
-			else if ((collision.random >= 196 && collision.random <= 205))
+			else if (collision.random >= 196 && collision.random <= 205)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[14], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[14], mystyle2)) {}
 			}
-			else if ((collision.random >= 206 && collision.random <= 215))
+			else if (collision.random >= 206 && collision.random <= 215)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[15], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[15], mystyle2)) {}
 			}
-			else if ((collision.random >= 216 && collision.random <= 233))
+			else if (collision.random >= 216 && collision.random <= 233)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[16], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[16], mystyle2)) {}
 			}
-			else if ((collision.random >= 234 && collision.random <= 331))
+			else if (collision.random >= 234 && collision.random <= 331)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[17], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[17], mystyle2)) {}
 			}
-			else if ((collision.random >= 332 && collision.random <= 341))
+			else if (collision.random >= 332 && collision.random <= 341)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[18], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[18], mystyle2)) {}
 			}
-			else if ((collision.random >= 342 && collision.random <= 351))
+			else if (collision.random >= 342 && collision.random <= 351)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[19], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[19], mystyle2)) {}
 			}
-			else if ((collision.random >= 352 && collision.random <= 381))
+			else if (collision.random >= 352 && collision.random <= 381)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[20], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[20], mystyle2)) {}
 			}
-			else if ((collision.random >= 382 && collision.random <= 401))
+			else if (collision.random >= 382 && collision.random <= 401)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[21], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[21], mystyle2)) {}
 			}
-			else if ((collision.random >= 402 && collision.random <= 411))
+			else if (collision.random >= 402 && collision.random <= 411)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.8f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[22], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.8f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[22], mystyle2)) {}
 			}
-			else if ((collision.random >= 412 && collision.random <= 442))
+			else if (collision.random >= 412 && collision.random <= 442)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.9f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[23], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.9f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[23], mystyle2)) {}
 			}
-			else if ((collision.random >= 443 && collision.random <= 452))
+			else if (collision.random >= 443 && collision.random <= 452)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.5f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[24], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.5f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[24], mystyle2)) {}
 			}
-			else if ((collision.random >= 453 && collision.random <= 462))
+			else if (collision.random >= 453 && collision.random <= 462)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[25], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[25], mystyle2)) {}
 			}
-			else if ((collision.random >= 463 && collision.random <= 472))
+			else if (collision.random >= 463 && collision.random <= 472)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[26], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[26], mystyle2)) {}
 			}
-			else if ((collision.random >= 181 && collision.random <= 185))
+			else if (collision.random >= 181 && collision.random <= 185)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[27], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[27], mystyle2)) {}
 			}
-			else if ((collision.random >= 473 && collision.random <= 477))
+			else if (collision.random >= 473 && collision.random <= 477)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[28], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[28], mystyle2)) {}
 			}
-			else if ((collision.random >= 478 && collision.random <= 501))
+			else if (collision.random >= 478 && collision.random <= 501)
 			{
-				if ((GUI.Button(new Rect((float)Screen.width / 2.3f, (float)(Screen.height / 8), (float)Screen.width, (float)(Screen.height / 2)), titrequestion[29], mystyle2))) {}
+				if (GUI.Button(new Rect(Screen.width / 2.3f, Screen.height / 8, Screen.width, Screen.height / 2), titrequestion[29], mystyle2)) {}
 			}
 			// The hint text appears only after the scroll has been used, from the list for the
 			// current language.
@@ -430,41 +429,41 @@ public class random : MonoBehaviour
 			{
 				if (MainMenu.newlangue == 0)
 				{
-					GUI.Label(new Rect((float)(Screen.width / 4), Screen.height / 1.28f, (float)Screen.width, (float)(Screen.height / 2)), Ianglais[collision.random], mystyle);
+					GUI.Label(new Rect(Screen.width / 4, Screen.height / 1.28f, Screen.width, Screen.height / 2), Ianglais[collision.random], mystyle);
 				}
 				if (MainMenu.newlangue == 1)
 				{
-					GUI.Label(new Rect((float)(Screen.width / 4), Screen.height / 1.28f, (float)Screen.width, (float)(Screen.height / 2)), Ihebreu[collision.random], mystyle);
+					GUI.Label(new Rect(Screen.width / 4, Screen.height / 1.28f, Screen.width, Screen.height / 2), Ihebreu[collision.random], mystyle);
 				}
 				if (MainMenu.newlangue == 2)
 				{
-					GUI.Label(new Rect((float)(Screen.width / 4), Screen.height / 1.28f, (float)Screen.width, (float)(Screen.height / 2)), parchemin[collision.random], mystyle);
+					GUI.Label(new Rect(Screen.width / 4, Screen.height / 1.28f, Screen.width, Screen.height / 2), parchemin[collision.random], mystyle);
 				}
 			}
 			// Once the choice is closed, the correct answer is marked at the "BonneRep" positions.
 			// AnswerTable values 1, 2 and 3 map to rep[3], rep[4] and rep[5] at heights
 			// HBonneRepA, B and C. These are compared through the Boo runtime because the table
 			// holds untyped values.
-			if ((!collision.choixreponse && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(reponses.AnswerTable[collision.random], 1)))
+			if (!collision.choixreponse && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(reponses.AnswerTable[collision.random], 1))
 			{
-				GUI.Label(new Rect(Screen.width / WidthBonneRep, Screen.height / HBonneRepA, (float)Screen.width / ScaleBonneRepButton, (float)Screen.height / ScaleBonneRepButton), rep[3]);
+				GUI.Label(new Rect(Screen.width / WidthBonneRep, Screen.height / HBonneRepA, Screen.width / ScaleBonneRepButton, Screen.height / ScaleBonneRepButton), rep[3]);
 			}
-			if ((!collision.choixreponse && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(reponses.AnswerTable[collision.random], 2)))
+			if (!collision.choixreponse && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(reponses.AnswerTable[collision.random], 2))
 			{
-				GUI.Label(new Rect(Screen.width / WidthBonneRep, Screen.height / HBonneRepB, (float)Screen.width / ScaleBonneRepButton, (float)Screen.height / ScaleBonneRepButton), rep[4]);
+				GUI.Label(new Rect(Screen.width / WidthBonneRep, Screen.height / HBonneRepB, Screen.width / ScaleBonneRepButton, Screen.height / ScaleBonneRepButton), rep[4]);
 			}
-			if ((!collision.choixreponse && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(reponses.AnswerTable[collision.random], 3)))
+			if (!collision.choixreponse && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(reponses.AnswerTable[collision.random], 3))
 			{
-				GUI.Label(new Rect(Screen.width / WidthBonneRep, Screen.height / HBonneRepC, (float)Screen.width / ScaleBonneRepButton, (float)Screen.height / ScaleBonneRepButton), rep[5]);
+				GUI.Label(new Rect(Screen.width / WidthBonneRep, Screen.height / HBonneRepC, Screen.width / ScaleBonneRepButton, Screen.height / ScaleBonneRepButton), rep[5]);
 			}
 			// The scroll button shows only while scrolls remain and no hint is open. Its frame
 			// comes from the tweened CurrentIndex.
-			if ((parchemin_animation.parchemin > 0 && !collision.activeparche))
+			if (parchemin_animation.parchemin > 0 && !collision.activeparche)
 			{
 				// Each input path repeats the count check, so a click, X on the gamepad or the X
 				// key does nothing with zero scrolls. moinparchemin asks parchemin_animation to
 				// consume one.
-				if ((GUI.Button(new Rect(Screen.width / 13, Screen.height / 1.3f, (float)(Screen.width / 9), (float)(Screen.height / 7)), fondparchemin[CurrentIndex], mystyle2) && parchemin_animation.parchemin > 0 || Input.GetButton("360_XButton") && parchemin_animation.parchemin > 0 || Input.GetKey(KeyCode.X) && parchemin_animation.parchemin > 0))
+				if (GUI.Button(new Rect(Screen.width / 13, Screen.height / 1.3f, Screen.width / 9, Screen.height / 7), fondparchemin[CurrentIndex], mystyle2) && parchemin_animation.parchemin > 0 || Input.GetButton("360_XButton") && parchemin_animation.parchemin > 0 || Input.GetKey(KeyCode.X) && parchemin_animation.parchemin > 0)
 				{
 					collision.activeparche = true;
 					parchemin_animation.moinparchemin = true;
@@ -483,7 +482,7 @@ public class random : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		if ((Input.GetKeyDown("q")))
+		if (Input.GetKeyDown("q"))
 		{
 		}
 	}
