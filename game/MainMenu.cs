@@ -115,117 +115,117 @@ public class MainMenu : MonoBehaviour {
 		// Each tween drives one xPos slot through a named callback. The "value" entry only passes
 		// the slot's current value and does not bind the slot, so the update*X methods must write
 		// it back.
-		var tweenValueToArgumentErm = new Hashtable();
+		var tweenValueToArgument = new Hashtable();
 		
 		// Slots 0 and 1 ping-pong forever (2.5 to 4.8, and 2.6 to 2.3, every 0.4 s). No button
 		// checks them.
-		tweenValueToArgumentErm.Add("value", xPos[0]);
-		tweenValueToArgumentErm.Add("from", 2.5f);
-		tweenValueToArgumentErm.Add("to", 4.8f);
-		tweenValueToArgumentErm.Add("easetype", "linear");
-		tweenValueToArgumentErm.Add("onupdatetarget", gameObject);
-		tweenValueToArgumentErm.Add("onupdate", "updateX");
-		tweenValueToArgumentErm.Add("looptype", "pingpong");
-		tweenValueToArgumentErm.Add("time", 0.4f);
+		tweenValueToArgument.Add("value", xPos[0]);
+		tweenValueToArgument.Add("from", 2.5f);
+		tweenValueToArgument.Add("to", 4.8f);
+		tweenValueToArgument.Add("easetype", "linear");
+		tweenValueToArgument.Add("onupdatetarget", gameObject);
+		tweenValueToArgument.Add("onupdate", "updateX");
+		tweenValueToArgument.Add("looptype", "pingpong");
+		tweenValueToArgument.Add("time", 0.4f);
 
-		iTween.ValueTo (gameObject, tweenValueToArgumentErm);
+		iTween.ValueTo (gameObject, tweenValueToArgument);
 
-		var tweenValueToArgumentErm2 = new Hashtable();
+		var tweenValueToArgument2 = new Hashtable();
 		
-		tweenValueToArgumentErm2.Add("value", xPos[1]);
-		tweenValueToArgumentErm2.Add("from", 2.6f);
-		tweenValueToArgumentErm2.Add("to", 2.3f);
-		tweenValueToArgumentErm2.Add("easetype", "linear");
-		tweenValueToArgumentErm2.Add("onupdatetarget", gameObject);
-		tweenValueToArgumentErm2.Add("onupdate", "update2X");
-		tweenValueToArgumentErm2.Add("looptype", "pingpong");
-		tweenValueToArgumentErm2.Add("time", 0.4f);
+		tweenValueToArgument2.Add("value", xPos[1]);
+		tweenValueToArgument2.Add("from", 2.6f);
+		tweenValueToArgument2.Add("to", 2.3f);
+		tweenValueToArgument2.Add("easetype", "linear");
+		tweenValueToArgument2.Add("onupdatetarget", gameObject);
+		tweenValueToArgument2.Add("onupdate", "update2X");
+		tweenValueToArgument2.Add("looptype", "pingpong");
+		tweenValueToArgument2.Add("time", 0.4f);
 		
-		iTween.ValueTo (gameObject, tweenValueToArgumentErm2);
+		iTween.ValueTo (gameObject, tweenValueToArgument2);
 
 		// Slots 2 to 7 each play once with a staggered delay (0.5 to 3 s) and stop on
 		// their "to" value. OnGUI compares against those end values, so the constants there must
 		// change with them.
-		var tweenValueToArgumentErm3 = new Hashtable();
+		var tweenValueToArgument3 = new Hashtable();
 		
-		tweenValueToArgumentErm3.Add("value", xPos[2]);
-		tweenValueToArgumentErm3.Add("delay", 0.5f);
-		tweenValueToArgumentErm3.Add("from", 1f);
-		tweenValueToArgumentErm3.Add("to", 2.6f);
-		tweenValueToArgumentErm3.Add("easetype", "easeOutQuad");
-		tweenValueToArgumentErm3.Add("onupdatetarget", gameObject);
-		tweenValueToArgumentErm3.Add("onupdate", "update3X");
-		tweenValueToArgumentErm3.Add("time", 1f);
+		tweenValueToArgument3.Add("value", xPos[2]);
+		tweenValueToArgument3.Add("delay", 0.5f);
+		tweenValueToArgument3.Add("from", 1f);
+		tweenValueToArgument3.Add("to", 2.6f);
+		tweenValueToArgument3.Add("easetype", "easeOutQuad");
+		tweenValueToArgument3.Add("onupdatetarget", gameObject);
+		tweenValueToArgument3.Add("onupdate", "update3X");
+		tweenValueToArgument3.Add("time", 1f);
 		
-		iTween.ValueTo (gameObject, tweenValueToArgumentErm3);
+		iTween.ValueTo (gameObject, tweenValueToArgument3);
 
-		var tweenValueToArgumentErm4 = new Hashtable();
+		var tweenValueToArgument4 = new Hashtable();
 		
-		tweenValueToArgumentErm4.Add("value", xPos[3]);
-		tweenValueToArgumentErm4.Add("delay", 0.5f);
-		tweenValueToArgumentErm4.Add("from", 0.6f);
-		tweenValueToArgumentErm4.Add("to", 2.6f);
-		tweenValueToArgumentErm4.Add("easetype", "easeOutQuad");
-		tweenValueToArgumentErm4.Add("onupdatetarget", gameObject);
-		tweenValueToArgumentErm4.Add("onupdate", "update4X");
-		tweenValueToArgumentErm4.Add("time", 1f);
+		tweenValueToArgument4.Add("value", xPos[3]);
+		tweenValueToArgument4.Add("delay", 0.5f);
+		tweenValueToArgument4.Add("from", 0.6f);
+		tweenValueToArgument4.Add("to", 2.6f);
+		tweenValueToArgument4.Add("easetype", "easeOutQuad");
+		tweenValueToArgument4.Add("onupdatetarget", gameObject);
+		tweenValueToArgument4.Add("onupdate", "update4X");
+		tweenValueToArgument4.Add("time", 1f);
 		
-		iTween.ValueTo (gameObject, tweenValueToArgumentErm4);
+		iTween.ValueTo (gameObject, tweenValueToArgument4);
 
-		var tweenValueToArgumentErm5 = new Hashtable();
+		var tweenValueToArgument5 = new Hashtable();
 		
 		// xPos[4] is used as a multiplier (Screen.width * 0.05), not a divisor. On a 1000 px
 		// screen the credit button ends at x = 50.
-		tweenValueToArgumentErm5.Add("value", xPos[4]);
-		tweenValueToArgumentErm5.Add("delay", 1.5f);
-		tweenValueToArgumentErm5.Add("from", -0.5f);
-		tweenValueToArgumentErm5.Add("to", 0.05f);
-		tweenValueToArgumentErm5.Add("easetype", "easeOutQuad");
-		tweenValueToArgumentErm5.Add("onupdatetarget", gameObject);
-		tweenValueToArgumentErm5.Add("onupdate", "update5X");
-		tweenValueToArgumentErm5.Add("time", 1f);
+		tweenValueToArgument5.Add("value", xPos[4]);
+		tweenValueToArgument5.Add("delay", 1.5f);
+		tweenValueToArgument5.Add("from", -0.5f);
+		tweenValueToArgument5.Add("to", 0.05f);
+		tweenValueToArgument5.Add("easetype", "easeOutQuad");
+		tweenValueToArgument5.Add("onupdatetarget", gameObject);
+		tweenValueToArgument5.Add("onupdate", "update5X");
+		tweenValueToArgument5.Add("time", 1f);
 		
-		iTween.ValueTo (gameObject, tweenValueToArgumentErm5);
+		iTween.ValueTo (gameObject, tweenValueToArgument5);
 
-		var tweenValueToArgumentErm6 = new Hashtable();
+		var tweenValueToArgument6 = new Hashtable();
 		
-		tweenValueToArgumentErm6.Add("value", xPos[5]);
-		tweenValueToArgumentErm6.Add("delay", 2);
-		tweenValueToArgumentErm6.Add("from", -0.5f);
-		tweenValueToArgumentErm6.Add("to", 1.48f);
-		tweenValueToArgumentErm6.Add("easetype", "easeOutQuad");
-		tweenValueToArgumentErm6.Add("onupdatetarget", gameObject);
-		tweenValueToArgumentErm6.Add("onupdate", "update6X");
+		tweenValueToArgument6.Add("value", xPos[5]);
+		tweenValueToArgument6.Add("delay", 2);
+		tweenValueToArgument6.Add("from", -0.5f);
+		tweenValueToArgument6.Add("to", 1.48f);
+		tweenValueToArgument6.Add("easetype", "easeOutQuad");
+		tweenValueToArgument6.Add("onupdatetarget", gameObject);
+		tweenValueToArgument6.Add("onupdate", "update6X");
 		
-		tweenValueToArgumentErm6.Add("time", 1f);
+		tweenValueToArgument6.Add("time", 1f);
 		
-		iTween.ValueTo (gameObject, tweenValueToArgumentErm6);
+		iTween.ValueTo (gameObject, tweenValueToArgument6);
 
-		var tweenValueToArgumentErm7 = new Hashtable();
+		var tweenValueToArgument7 = new Hashtable();
 		
-		tweenValueToArgumentErm7.Add("value", xPos[6]);
-		tweenValueToArgumentErm7.Add("delay", 2.5f);
-		tweenValueToArgumentErm7.Add("from", -0.5f);
-		tweenValueToArgumentErm7.Add("to", 0.09f);
-		tweenValueToArgumentErm7.Add("easetype", "easeOutQuad");
-		tweenValueToArgumentErm7.Add("onupdatetarget", gameObject);
-		tweenValueToArgumentErm7.Add("onupdate", "update7X");
-		tweenValueToArgumentErm7.Add("time", 1f);
+		tweenValueToArgument7.Add("value", xPos[6]);
+		tweenValueToArgument7.Add("delay", 2.5f);
+		tweenValueToArgument7.Add("from", -0.5f);
+		tweenValueToArgument7.Add("to", 0.09f);
+		tweenValueToArgument7.Add("easetype", "easeOutQuad");
+		tweenValueToArgument7.Add("onupdatetarget", gameObject);
+		tweenValueToArgument7.Add("onupdate", "update7X");
+		tweenValueToArgument7.Add("time", 1f);
 		
-		iTween.ValueTo (gameObject, tweenValueToArgumentErm7);
+		iTween.ValueTo (gameObject, tweenValueToArgument7);
 
-		var tweenValueToArgumentErm8 = new Hashtable();
+		var tweenValueToArgument8 = new Hashtable();
 		
-		tweenValueToArgumentErm8.Add("value", xPos[7]);
-		tweenValueToArgumentErm8.Add("delay", 3f);
-		tweenValueToArgumentErm8.Add("from", -0.4f);
-		tweenValueToArgumentErm8.Add("to", 1.4f);
-		tweenValueToArgumentErm8.Add("easetype", "easeOutQuad");
-		tweenValueToArgumentErm8.Add("onupdatetarget", gameObject);
-		tweenValueToArgumentErm8.Add("onupdate", "update8X");
-		tweenValueToArgumentErm8.Add("time", 1f);
+		tweenValueToArgument8.Add("value", xPos[7]);
+		tweenValueToArgument8.Add("delay", 3f);
+		tweenValueToArgument8.Add("from", -0.4f);
+		tweenValueToArgument8.Add("to", 1.4f);
+		tweenValueToArgument8.Add("easetype", "easeOutQuad");
+		tweenValueToArgument8.Add("onupdatetarget", gameObject);
+		tweenValueToArgument8.Add("onupdate", "update8X");
+		tweenValueToArgument8.Add("time", 1f);
 		
-		iTween.ValueTo (gameObject, tweenValueToArgumentErm8);
+		iTween.ValueTo (gameObject, tweenValueToArgument8);
 		// Each time the menu opens, "0HScore" is overwritten with -1.
 		newScore=-1;
 		PlayerPrefs.SetInt("0HScore", newScore);
@@ -401,12 +401,10 @@ public class MainMenu : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// This saves the character index under "newcharacter". The local valeurperso is never read.
+	/// This saves the character index under "newcharacter".
 	/// </summary>
 	static public void choixpersonnage (string name,int personnage)
 	{
-		int valeurperso;
-		valeurperso=personnage;
 		PlayerPrefs.SetInt("newcharacter", personnage);
 		
 	}

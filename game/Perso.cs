@@ -239,12 +239,12 @@ public class Perso : MonoBehaviour
 		  	 	Reouven.animation.CrossFade ("idle");
 		  	 	ok = true;
 		  	 	moveDistance = slideSpeed * (1 - cosAngle);
-		  	 	Vector3 lk3 = hitInfo.normal;
+		  	 	Vector3 normal = hitInfo.normal;
 		  	 	moveDirection = new Vector3(hitInfo.normal.x, -hitInfo.normal.y, hitInfo.normal.z);
 		  	 	// Makes moveDirection a unit vector perpendicular to the normal, so the slide
 		  	 	// follows the surface.
-		  	 	Vector3.OrthoNormalize (ref lk3, ref moveDirection);
-		  	 	Vector3.OrthoNormalize (ref lk3, ref moveDirection);
+		  	 	Vector3.OrthoNormalize (ref normal, ref moveDirection);
+		  	 	Vector3.OrthoNormalize (ref normal, ref moveDirection);
 		  	 	moveDirection*=slideSpeed;
 		  	 	changeanim =false;
 			}
@@ -271,13 +271,13 @@ public class Perso : MonoBehaviour
 		  		 		{
 		  		 			slideSpeed = 0.5f;
 	  	 	// Used only to pick the facing direction.
-	  	 	Vector3 movemente = moveDirection * speed + new Vector3 (0, verticalSpeed, 0) + inAirVelocity;
-	  	 	movemente *= Time.deltaTime;
+	  	 	Vector3 movement = moveDirection * speed + new Vector3 (0, verticalSpeed, 0) + inAirVelocity;
+	  	 	movement *= Time.deltaTime;
 	  	 	 if(pause == false)
 	  	 	 {
 		  	float v = Input.GetAxisRaw ("Vertical");
 		  	float h = Input.GetAxisRaw ("Horizontal");
-		  	Vector3 xzMove = movemente;
+		  	Vector3 xzMove = movement;
 		  	xzMove.y = 0;
 		  	// Skips LookRotation on a near-zero vector.
 		  	if (xzMove.sqrMagnitude > 0.001f)

@@ -35,9 +35,9 @@ void Start(){
         audio.clip= otherClip;
 	audio.Play();}
         // rotation en fonction de l'axe horizontal
-   		float x1 = Input.GetAxisRaw("Horizontal") * rotationSpeed;
+   		float rotationangle = Input.GetAxisRaw("Horizontal") * rotationSpeed;
        
-        Radeau.transform.Rotate(0, x1*Time.deltaTime, 0);
+        Radeau.transform.Rotate(0, rotationangle*Time.deltaTime, 0);
 
         //gravité
         moveDirection.y-= gravity * Time.deltaTime;

@@ -73,8 +73,8 @@ public class buttonouvre : MonoBehaviour {
 			text[2]=text[6];
 			var tsitsitkatan=GameObject.FindWithTag("simhoobag").transform;
 			tsitsitkatan.renderer.enabled=true;
-			var truc1=GameObject.FindWithTag("collider").transform;
-			truc1.active=false;
+			var caissecollider=GameObject.FindWithTag("collider").transform;
+			caissecollider.active=false;
 		}
 		if(Screen.width>=800)
 			mystyle.font=iphone4;

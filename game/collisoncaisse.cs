@@ -35,8 +35,8 @@ public class collisoncaisse : MonoBehaviour
 	/// </summary>
 	public virtual void Update(  )
 	{
-		Transform a = GameObject.Find( ("centrecollider") ).transform;
+		Transform centrecollider = GameObject.Find( "centrecollider" ).transform;
 		Transform caissecollider = GameObject.FindWithTag( "collider" ).transform;
-		caissecollider.transform.position = a.position;
+		caissecollider.transform.position = centrecollider.position;
 	}
 }

@@ -82,14 +82,14 @@ public class Score3 : MonoBehaviour{
             // PlayerPrefs on the next frame.
             PlayerPrefs.SetString("3HScoreName", Name3);
             foreach (var ch in Input.inputString) {
-                if (ch == "\b"[0]) {
+                if (ch == '\b') {
                     if (Name3.Length != 0)
 
                         Name3 = Name3.Substring(0, Name3.Length-1);
 
                 }
 
-                else if (ch == "\n"[0] || ch == "\r"[0]) {
+                else if (ch == '\n' || ch == '\r') {
                     print("User entered his name: " + Name3);
 
 
@@ -111,11 +111,11 @@ public class Score3 : MonoBehaviour{
     {
 
         // Time3 is in seconds. 125 shows as "2: 5sec", with no zero padding.
-        int seconds1=(Time3/60);
-        int seconds2=(Time3%60);
-        string Time1=seconds1 + ": " + seconds2+"sec";
+        int minutes=Time3/60;
+        int seconds=Time3%60;
+        string Timetext=minutes + ": " + seconds+"sec";
         GUI.Label(new Rect(Screen.width-Screen.width/1.3f,Screen.height/2.03f,Screen.width/2,Screen.height/3),guiText.text,style);
-        GUI.Label(new Rect(Screen.width-Screen.width/2,Screen.height/2.03f,Screen.width/2,Screen.height/3),Time1,style);
+        GUI.Label(new Rect(Screen.width-Screen.width/2,Screen.height/2.03f,Screen.width/2,Screen.height/3),Timetext,style);
 
         if(GUI.Button(new Rect(Screen.width-Screen.width/4.5f,Screen.height/2.03f,Screen.width/2,Screen.height/3),Name3,style)){
 

@@ -81,14 +81,14 @@ public class Score4 : MonoBehaviour{
             // frame later.
             PlayerPrefs.SetString("4HScoreName", Name4);
             foreach (var ch in Input.inputString) {
-                if (ch == "\b"[0]) {
+                if (ch == '\b') {
                     if (Name4.Length != 0)
 
                         Name4 = Name4.Substring(0, Name4.Length-1);
 
                 }
 
-                else if (ch == "\n"[0] || ch == "\r"[0]) {
+                else if (ch == '\n' || ch == '\r') {
                     print("User entered his name: " + Name4);
 
 
@@ -110,11 +110,11 @@ public class Score4 : MonoBehaviour{
     {
 
         // Time4 counts seconds. 75 becomes "1: 15sec".
-        int seconds1=(Time4/60);
-        int seconds2=(Time4%60);
-        string Time1=seconds1 + ": " + seconds2+"sec";
+        int minutes=Time4/60;
+        int seconds=Time4%60;
+        string Timetext=minutes + ": " + seconds+"sec";
         GUI.Label(new Rect(Screen.width-Screen.width/1.3f,Screen.height/1.57f,Screen.width/2,Screen.height/3),guiText.text,style);
-        GUI.Label(new Rect(Screen.width-Screen.width/2,Screen.height/1.57f,Screen.width/2,Screen.height/3),Time1,style);
+        GUI.Label(new Rect(Screen.width-Screen.width/2,Screen.height/1.57f,Screen.width/2,Screen.height/3),Timetext,style);
 
         if(GUI.Button(new Rect(Screen.width-Screen.width/4.5f,Screen.height/1.57f,Screen.width/2,Screen.height/3),Name4,style)){
 

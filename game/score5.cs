@@ -82,14 +82,14 @@ public class Score5 : MonoBehaviour{
             // The saved name lags one frame behind the typing below.
             PlayerPrefs.SetString("5HScoreName", Name5);
             foreach (var ch in Input.inputString) {
-                if (ch == "\b"[0]) {
+                if (ch == '\b') {
                     if (Name5.Length != 0)
 
                         Name5 = Name5.Substring(0, Name5.Length-1);
 
                 }
 
-                else if (ch == "\n"[0] || ch == "\r"[0]) {
+                else if (ch == '\n' || ch == '\r') {
                     print("User entered his name: " + Name5);
 
 
@@ -111,11 +111,11 @@ public class Score5 : MonoBehaviour{
     {
 
         // Time5 is in seconds. 61 shows as "1: 1sec".
-        int seconds1=(Time5/60);
-        int seconds2=(Time5%60);
-        string Time1=seconds1 + ": " + seconds2+"sec";
+        int minutes=Time5/60;
+        int seconds=Time5%60;
+        string Timetext=minutes + ": " + seconds+"sec";
         GUI.Label(new Rect(Screen.width-Screen.width/1.3f,Screen.height/1.28f,Screen.width/2,Screen.height/3),guiText.text,style);
-        GUI.Label(new Rect(Screen.width-Screen.width/2,Screen.height/1.28f,Screen.width/2,Screen.height/3),Time1,style);
+        GUI.Label(new Rect(Screen.width-Screen.width/2,Screen.height/1.28f,Screen.width/2,Screen.height/3),Timetext,style);
 
         if(GUI.Button(new Rect(Screen.width-Screen.width/4.5f,Screen.height/1.28f,Screen.width/2,Screen.height/3),Name5,style)){
 
