@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>A fresh outdoor run: the flags of the scripts involved lowered and their numbers at their start values
-/// (statics outlive a test as they outlive a level load), then the scene. Shared by the J4, J5 and J10 tests.</summary>
+/// (statics outlive a test as they outlive a level load), then the scene. Shared by the movement, pickup, camera and high-score tests.</summary>
 public static class Outdoors
 {
 	public static Play Start(string scene = "Niveau1", string prefsFile = null)
